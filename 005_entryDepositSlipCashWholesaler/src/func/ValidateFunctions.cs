@@ -1,0 +1,42 @@
+using System;
+
+namespace entryDepositSlipCashWholesaler.func
+{
+    /// <summary>
+    /// 各入力チェック
+    /// </summary>
+    class ValidateFunctions
+    {
+        /// <summary>
+        /// アカウントへの入金日が過去日付かチェックを行う
+        /// </summary>
+        /// <param name="depositDate">アカウントへの入金日</param>
+        /// <returns></returns>
+        public static bool ValidateDepositDateIsPast(DateTime depositDate)
+        {
+            // Compares against midnight today, so any earlier day is past but a time later today
+            // is not.
+            if (depositDate < DateTime.Today)
+            {
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// アカウントへの入金日が当日以外
+        /// </summary>
+        /// <param name="depositDate">アカウントへの入金日</param>
+        /// <returns></returns>
+        public static bool ValidateDepoistDateIsNotToday(DateTime depositDate)
+        {
+            // Exact equality with midnight today, so a date carrying a time of day, such as the
+            // DateTime.Now default of depositDate, counts as not today.
+            if (depositDate != DateTime.Today)
+            {
+                return true;
+            }
+            return false;
+        }
+    }
+}
