@@ -2397,5 +2397,12 @@ namespace common
     public string[] CWL_0012_02 { get; set; }
     #endregion
 
+    #region 未回収一覧表
+    /// <summary>未回収一覧表の初期表示部門の取得</summary>
+    public string[] TELLAREX_0012_01 { get; set; }
+    /// <summary>未回収一覧表の印刷</summary>
+    public string[] TELLAREX_0012_02 { get; set; }
+    #endregion
+
 }
 }

@@ -63,7 +63,8 @@ namespace entryPrepayment
         public enum ResultState
         {
             Positive,
-            Negative
+            Negative,
+            Normal = Positive
         }
         /// <summary>
         /// Format string with one placeholder: string.Format(LabelRefunded, 12) yields "前受(返金済

@@ -309,7 +309,7 @@ namespace outstandingBalanceList.view
             int yyyy = common.CommonFunctions.ChkIntVal(compConfig.compInfo.yearlyYear);
             int mm = common.CommonFunctions.ChkIntVal(compConfig.compInfo.yearlyMon);
             int dd = common.CommonFunctions.ChkIntVal(compConfig.compInfo.yearlyDay);
-            string stDate = common.CommonFunctions.ChkDateVal(compConfig.compInfo.startDate);
+            DateTime stDate = common.CommonFunctions.ChkDateVal(compConfig.compInfo.startDate);
             // The result is discarded, but the constructor throws ArgumentOutOfRangeException when
             // year, month or day give no valid date, so bad company settings fail here.
             new DateTime(yyyy, mm, dd);
