@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Tests
+{
+    /// <summary>
+    /// Answers the modal windows (message boxes, the suite's message form, file dialogs) that a
+    /// screen opens while a test drives it, and keeps the texts they showed.
+    /// </summary>
+    internal static class Dialogs
+    {
+        /// <summary>
+        /// Runs <paramref name="action"/> on this thread; each modal window opened meanwhile is
+        /// closed with <paramref name="reply"/> (a file dialog takes <paramref name="fileName"/> first).
+        /// Returns the texts shown, in order.
+        /// </summary>
+        public static List<string> Answer(Action action, DialogResult reply = DialogResult.OK, string fileName = null)
+        {
+            var shown = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                {
+                    shown.Add(TextOf(form));
+                    var names = form.Controls.OfType<ComboBox>().FirstOrDefault();
+                    if (fileName != null && names != null)
+                    {
+                        names.Text = fileName;
+                        ((Button)form.AcceptButton).PerformClick();
+                        continue;
+                    }
+                    form.DialogResult = reply;
+                }
+            };
+            timer.Start();
+            try { action(); Application.DoEvents(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return shown;
+        }
+
+        /// <summary>The message of a message box, or every label and text box text of a form.</summary>
+        private static string TextOf(Form form)
+        {
+            var field = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (field != null) return (string)field.GetValue(form);
+            return string.Join("\n", All(form).Where(c => c is Label || c is TextBoxBase).Select(c => c.Text).Where(t => t != ""));
+        }
+
+        private static IEnumerable<Control> All(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+    }
+}
