@@ -26,11 +26,12 @@ namespace Tests
                 foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
                 {
                     shown.Add(TextOf(form));
-                    var names = form.Controls.OfType<ComboBox>().FirstOrDefault();
+                    // A file dialog: its editable name box takes the file name, then its Save/Open button.
+                    var names = All(form).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
                     if (fileName != null && names != null)
                     {
                         names.Text = fileName;
-                        ((Button)form.AcceptButton).PerformClick();
+                        All(form).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
                         continue;
                     }
                     form.DialogResult = reply;
