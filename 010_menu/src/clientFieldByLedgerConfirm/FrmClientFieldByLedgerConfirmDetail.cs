@@ -121,7 +121,7 @@ namespace clientFieldByLedgerConfirm
                     // for the quote) are assumed by the shading loops and the blanking loop
                     // further down. Adding or moving a row means updating every index and loop
                     // bound together.
-                    dgvDetail.Rows.Add(22);
+                    dgvDetail.Rows.Add(23);
                     dgvDetail.Rows[0].Cells[0].Value = "【売上伝票】";
                     dgvDetail.Rows[0].Cells[1].Value = "";
                     dgvDetail.Rows[1].Cells[0].Value = "売上No";
@@ -300,9 +300,8 @@ namespace clientFieldByLedgerConfirm
                             dgvDetail.Rows[30].Cells[1].Value = models[0].quoteItem;
                         }
                         dgvDetail.Rows[31].Cells[0].Value = "売上規格";
-                        // This condition reads the sale line's volume field, not a quote field, to
-                        // decide whether the quote volume is shown.
-                        if(models[0].volume != "0.0000")
+                        // The quote's own volume decides whether the quote volume is shown.
+                        if(models[0].quoteVolume != "0.0000")
                         {
                             dgvDetail.Rows[31].Cells[1].Value = models[0].quoteStandard+"【総材積  " + models[0].quoteVolume + " 】";
                         }

@@ -1,0 +1,26 @@
+using System;
+using System.Windows.Forms;
+using common;
+
+namespace receiveRelationNoList
+{
+    static class Program
+    {
+        /// <summary>
+        /// アプリケーションのメイン エントリ ポイントです。
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            // 不正起動チェック
+            if (NordelinApplicationSingletonHelper.isInValidLaunch())
+            {
+                return;
+            }
+
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new view.FrmReceiveRelationNoList());
+        }
+    }
+}

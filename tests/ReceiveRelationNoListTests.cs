@@ -1,0 +1,131 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using entryTransferAmount.func;
+using entryTransferAmount.model;
+using GrapeCity.Win.MultiRow;
+using receiveRelationNoList.func;
+using receiveRelationNoList.model;
+using receiveRelationNoList.view;
+using Xunit;
+using static common.CommonConstants;
+
+namespace Tests
+{
+    /// <summary>
+    /// 受注関連No一覧 (issue 14): each job through FrmReceiveRelationNoList and ReceiveRelationNoListApiFunctions against the stand-in.
+    /// </summary>
+    public class ReceiveRelationNoListTests
+    {
+        public ReceiveRelationNoListTests() => TestSession.LogIn();
+
+        private static T Get<T>(Form form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+        private static void Pump(Func<bool> until)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!until())
+            {
+                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(15), "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>Awaits an API function by pumping messages (its continuations run on this thread).</summary>
+        private static T Run<T>(System.Threading.Tasks.Task<T> task)
+        {
+            Pump(() => task.IsCompleted);
+            return task.Result;
+        }
+
+        /// <summary>Starts the screen as the program does and waits until it is ready.</summary>
+        private static FrmReceiveRelationNoList Open()
+        {
+            var form = new FrmReceiveRelationNoList();
+            Dialogs.Answer(() => { form.Show(); Pump(() => !Get<PictureBox>(form, "picLoading").Visible); });
+            return form;
+        }
+
+        /// <summary>Sets the conditions and clicks 検索.</summary>
+        private static void Search(FrmReceiveRelationNoList form, string dateFrom, string dateTo, string receiveNo)
+        {
+            Get<userControl.KucDate>(form, "kucDateFrom").KucDateString = dateFrom;
+            Get<userControl.KucDate>(form, "kucDateTo").KucDateString = dateTo;
+            Get<userControl.KucReceiveNoNotShortcut>(form, "kucReceiveNo").KucCodeText = receiveNo;
+            Get<GrapeCity.Win.Buttons.GcButton>(form, "btnSearch").PerformClick();
+            Pump(() => !Get<PictureBox>(form, "picLoading").Visible && Get<GrapeCity.Win.Buttons.GcButton>(form, "btnSearch").Enabled);
+        }
+
+        private static string Row(GcMultiRow grid, int row) => string.Join(" ", new[]
+        {
+            "mrowrDate", "mrowrClientCode", "mrowrPurchaseNo", "mrowrSalesNo", "mrowrDepositNo",
+        }.Select(c => grid.GetValue(row, c)));
+
+        [Fact]
+        public void OpensWithTheLoginDivisionAsTheDivisionRange()
+        {
+            var form = Open();
+            Assert.Equal("1", Get<userControl.KucDivison>(form, "kucDivison1").KucCodeText);
+            Assert.Equal("本店", Get<userControl.KucDivison>(form, "kucDivison1").KucNameText);
+            Assert.Equal("1", Get<userControl.KucDivison>(form, "kucDivison2").KucCodeText);
+            Assert.Equal(APP_ERROR_LIST.SUCCESS, Run(ReceiveRelationNoListApiFunctions.GetInitFromApi())[0].errorCode);
+            form.Close();
+        }
+
+        [Fact]
+        public void ListsEachOrderWithTheNumbersOfItsRelatedSlipsIncludingANewTransferRequest()
+        {
+            // 振込依頼金額入力（007）の呼び出しで受注 000102 に振込依頼を登録する
+            EntryTransferAmountModel order = Run(EntryTransferAmount.GetReceiveSlipExistInfo("000102"));
+            order.transferAmountPrice = 1000;
+            int transferNo = Run(EntryTransferAmount.InsertTransferAmount(order))[0].transferAmountNo;
+            Assert.True(transferNo > 0);
+
+            var form = Open();
+            Get<userControl.KucDivison>(form, "kucDivison1").KucCodeText = "1";
+            Get<userControl.KucDivison>(form, "kucDivison2").KucCodeText = "2";
+            Search(form, "2026/12/01", "2026/12/31", "");
+            var grid = Get<GcMultiRow>(form, "mrowReceiveRelationNoList");
+            var rows = Enumerable.Range(0, grid.RowCount).Select(i => (string)grid.GetValue(i, "mrowrReceiveNo")).ToList();
+            Assert.Contains("000103", rows);
+            Assert.DoesNotContain("000104", rows);
+            int row = rows.IndexOf("000102");
+            Assert.Equal("2026/12/01 1002 000031 000202 000301", Row(grid, row));
+            Assert.Contains(transferNo.ToString("D6"), ((string)grid.GetValue(row, "mrowrTransferAmountNo")).Split(','));
+            Assert.Equal("高橋 様", grid.GetValue(rows.IndexOf("000103"), "mrowrClientName"));
+
+            // 受注No だけの検索（先頭の0なしでも同じ受注）
+            Get<userControl.KucDivison>(form, "kucDivison2").KucCodeText = "3";
+            Search(form, "", "", "104");
+            Assert.Equal(1, grid.RowCount);
+            Assert.Equal("000104 000052", grid.GetValue(0, "mrowrReceiveNo") + " " + grid.GetValue(0, "mrowrQuoteNo"));
+            form.Close();
+        }
+
+        [Fact]
+        public void ShowsTheNoDataLabelForNoMatchAndTheHeaderFiltersNarrowTheRows()
+        {
+            var form = Open();
+            var grid = Get<GcMultiRow>(form, "mrowReceiveRelationNoList");
+            var label = Get<GrapeCity.Win.Buttons.GcLabel>(form, "lblNoneMessage");
+            Search(form, "2030/01/01", "2030/01/31", "");
+            Assert.True(label.Visible);
+            Assert.Equal("該当するデータがありませんでした。", label.Text);
+            Assert.Equal(0, grid.RowCount);
+
+            Get<userControl.KucDivison>(form, "kucDivison1").KucCodeText = "";
+            Get<userControl.KucDivison>(form, "kucDivison2").KucCodeText = "";
+            Search(form, "2026/11/01", "2026/12/31", "");
+            Assert.False(label.Visible);
+            Assert.True(grid.RowCount >= 4);
+            grid.ColumnHeaders[1].Cells["mrowfClientCode"].Value = "1004";
+            Assert.Equal(new object[] { "000104" }, Enumerable.Range(0, grid.RowCount).Where(i => grid.Rows[i].Visible).Select(i => grid.GetValue(i, "mrowrReceiveNo")));
+            form.Close();
+        }
+    }
+}
