@@ -17,6 +17,7 @@ namespace Tests
         /// <summary>Logs in as the seeded user of division 1 (本店).</summary>
         public static void LogIn(string userName = UserName, string password = Password)
         {
+            CommonFunctions.CreateDirectory(CommonConstants.TOKEN_FOLDER_PATH);
             var result = new AuthClient().AuthenticationForPassword(userName, password, CompCode).Result;
             Assert.Equal(CommonConstants.APP_ERROR_LIST.SUCCESS, result.errorCode);
             Assert.NotNull(result.userSession);

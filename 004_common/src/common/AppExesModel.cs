@@ -73,6 +73,7 @@ namespace common
         public string DPS_0002_01 { get; set; }
         public string DPS_0003_01 { get; set; }
         public string DPS_0004_01 { get; set; }
+        public string DPS_0009_01 { get; set; }
 
         public string PMT_0001_01 { get; set; }
         public string PMT_0002_01 { get; set; }
@@ -103,6 +104,7 @@ namespace common
         public string MST_0019_01 { get; set; }
         public string MST_0020_01 { get; set; }
         public string MST_0021_01 { get; set; }
+        public string MST_0040_01 { get; set; }
 
         /// <summary>
         /// A null here is only found when this screen is opened, not at startup.
@@ -191,6 +193,18 @@ namespace common
         public string CMN_0033_01 { get; set; }
         public string CMN_0034_01 { get; set; }
         public string CMN_0035_01 { get; set; }
+
+        /// <summary>
+        /// 現金問屋（CWL）の画面と未回収一覧表。
+        /// </summary>
+        public string CWL_0001_01 { get; set; }
+        public string CWL_0002_01 { get; set; }
+        public string CWL_0004_01 { get; set; }
+        public string CWL_0006_01 { get; set; }
+        public string CWL_0007_01 { get; set; }
+        public string CWL_0009_01 { get; set; }
+        public string CWL_0012_01 { get; set; }
+        public string TELLAREX_0012_01 { get; set; }
 
         /// <summary>
         /// This is the only entry with the SYS prefix.

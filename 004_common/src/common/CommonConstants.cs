@@ -135,6 +135,15 @@ namespace common
             Include,
         }
 
+        // 手形かどうか（0:手形でない 1:手形）
+        public enum IS_BILL { NO, YES }
+
+        // 手形種別（0:なし 1:約束手形 2:為替手形）
+        public enum BILL_KIND { NONE, PROMISE, EXCHANGE }
+
+        // 手形区分（0:なし 1:回し 2:その他）
+        public enum BILL_DIVISION { NONE, ROTATE, OTHER }
+
         // PDF出力上限件数
         public static int DEFAULT_PDF_MAX_RECORD = 10000;
 
