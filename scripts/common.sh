@@ -28,7 +28,10 @@ server_up() { curl -s -o /dev/null "$API_URL/" ; }
 
 start_server() {
   server_up && return 0
-  (cd "$ROOT/stubs/ApiServer" && nohup dotnet bin/ApiServer.dll --urls "$API_URL" >"${SERVER_LOG:-/tmp/apiserver.log}" 2>&1 &)
+  cd "$ROOT/stubs/ApiServer"
+  nohup dotnet bin/ApiServer.dll --urls "$API_URL" >"${SERVER_LOG:-/tmp/apiserver.log}" 2>&1 &
+  SERVER_PID=$!
+  cd - >/dev/null
   for _ in $(seq 1 60); do server_up && return 0; sleep 0.5; done
   echo "the stand-in server did not start (see ${SERVER_LOG:-/tmp/apiserver.log})" >&2; return 1
 }

@@ -6,11 +6,10 @@ install_missing
 build_all
 install_config
 start_server
-PID=$(pgrep -f 'ApiServer.dll' | head -1 || true)
 set +e
-RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+RUNNER=${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
 RESULTS=$(mktemp)
-xvfb-run -a mono "$RUNNER" "$ROOT/tests/bin/Tests.dll" -parallel none -noshadow -xml "$RESULTS" "$@"
+timeout 2400 xvfb-run -a mono "$RUNNER" "$ROOT/tests/bin/Tests.dll" -parallel none -noshadow -verbose -xml "$RESULTS" "$@"
 STATUS=$?
 python3 - "$RESULTS" <<'PY'
 import sys, xml.etree.ElementTree as ET
@@ -20,5 +19,5 @@ try:
 except Exception as e:
     print("no test results:", e)
 PY
-[ -n "$PID" ] && kill "$PID" 2>/dev/null
+[ -n "$SERVER_PID" ] && kill "$SERVER_PID" 2>/dev/null
 exit $STATUS
