@@ -1,0 +1,9 @@
+namespace userControl
+{
+    /// <summary>
+    /// 売上No 入力コントロール
+    /// </summary>
+    public class KucSalesNo : KucNoBase
+    {
+    }
+}
