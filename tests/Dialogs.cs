@@ -26,12 +26,12 @@ namespace Tests
                 foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
                 {
                     shown.Add(TextOf(form));
-                    // A file dialog: its editable name box takes the file name, then its Save/Open button.
-                    var names = All(form).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
-                    if (fileName != null && names != null)
+                    // A file dialog (Mono's own form): its name box takes the file name, then its Save/Open button.
+                    var dialog = Field(form, "owner") as FileDialog;
+                    if (fileName != null && dialog != null)
                     {
-                        names.Text = fileName;
-                        All(form).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                        ((ComboBox)Field(dialog, "fileNameComboBox")).Text = fileName;
+                        ((Button)Field(dialog, "openSaveButton")).PerformClick();
                         continue;
                     }
                     form.DialogResult = reply;
@@ -43,11 +43,14 @@ namespace Tests
             return shown;
         }
 
+        private static object Field(object owner, string name) =>
+            owner.GetType().BaseType.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(owner)
+            ?? owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(owner);
+
         /// <summary>The message of a message box, or every label and text box text of a form.</summary>
         private static string TextOf(Form form)
         {
-            var field = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-            if (field != null) return (string)field.GetValue(form);
+            if (Field(form, "msgbox_text") is string message) return message;
             return string.Join("\n", All(form).Where(c => c is Label || c is TextBoxBase).Select(c => c.Text).Where(t => t != ""));
         }
 
