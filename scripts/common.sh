@@ -9,6 +9,7 @@ install_missing() {
   command -v mono >/dev/null || need="$need mono-complete"
   command -v xvfb-run >/dev/null || need="$need xvfb"
   command -v xauth >/dev/null || need="$need xauth"
+  command -v xdg-open >/dev/null || need="$need xdg-utils"
   fc-list 2>/dev/null | grep -qi 'IPAGothic' || need="$need fonts-ipafont-gothic"
   if [ -n "$need" ]; then
     apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >/dev/null
