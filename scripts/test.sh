@@ -8,16 +8,20 @@ install_config
 start_server
 set +e
 RUNNER=${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
-RESULTS=$(mktemp)
-timeout 2400 xvfb-run -a mono "$RUNNER" "$ROOT/tests/bin/Tests.dll" -parallel none -noshadow -verbose -xml "$RESULTS" "$@"
-STATUS=$?
+RESULTS=$(mktemp -d)
+# One runner process a test class: the screens' WinForms state stays within the class that made it.
+CLASSES=$(grep -ho 'public class [A-Za-z]*Tests\b' "$ROOT"/tests/*.cs | awk '{print "Tests." $3}' | sort)
+STATUS=0
+for class in $CLASSES; do
+  timeout 600 xvfb-run -a mono "$RUNNER" "$ROOT/tests/bin/Tests.dll" -class "$class" -parallel none -noshadow -verbose -xml "$RESULTS/$class.xml" "$@" || STATUS=1
+done
 python3 - "$RESULTS" <<'PY'
-import sys, xml.etree.ElementTree as ET
-try:
-    a = ET.parse(sys.argv[1]).getroot().find('assembly')
-    print(f"{a.get('passed')} passed, {int(a.get('failed')) + int(a.get('errors', 0))} failed, {a.get('skipped')} skipped")
-except Exception as e:
-    print("no test results:", e)
+import glob, sys, xml.etree.ElementTree as ET
+passed = failed = skipped = 0
+for f in glob.glob(sys.argv[1] + "/*.xml"):
+    a = ET.parse(f).getroot().find("assembly")
+    passed += int(a.get("passed")); failed += int(a.get("failed")) + int(a.get("errors", 0)); skipped += int(a.get("skipped"))
+print(f"{passed} passed, {failed} failed, {skipped} skipped")
 PY
 [ -n "$SERVER_PID" ] && kill "$SERVER_PID" 2>/dev/null
 exit $STATUS
