@@ -43,6 +43,9 @@ ReceiveRelationNoList.Map();
 ClientFieldByLedger.Map();
 SalesPerformance.Map();
 SettlementArea.Map();
+TransferAmountArea.Map();
+OutstandingBalance.Map();
+PrepaymentArea.Map();
 
 var builder = WebApplication.CreateBuilder(args);
 builder.Logging.SetMinimumLevel(LogLevel.Warning);
