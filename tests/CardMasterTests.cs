@@ -11,6 +11,7 @@ using GrapeCity.Win.MultiRow;
 using Newtonsoft.Json;
 using Xunit;
 using static common.CommonConstants;
+using static Tests.Screens;
 
 namespace Tests
 {
@@ -22,24 +23,6 @@ namespace Tests
         public CardMasterTests() => TestSession.LogIn();
 
         #region helpers
-
-        private static T Get<T>(FrmCardMaster form, string name) =>
-            (T)typeof(FrmCardMaster).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-
-        private static void Call(FrmCardMaster form, string handler, object args = null) =>
-            typeof(FrmCardMaster).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new[] { form, args ?? EventArgs.Empty });
-
-        /// <summary>Runs the message loop until the condition holds (the handlers are async).</summary>
-        private static void Pump(Func<bool> until)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!until())
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(15), "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
 
         /// <summary>Starts the screen as the program does and waits for the list.</summary>
         private static FrmCardMaster Open()

@@ -12,6 +12,7 @@ using entryCustomerDeposit.func;
 using entryCustomerDeposit.model;
 using GrapeCity.Win.MultiRow;
 using Xunit;
+using static Tests.Screens;
 
 namespace Tests
 {
@@ -25,24 +26,6 @@ namespace Tests
         public CustomerDepositManagementTests() => TestSession.LogIn();
 
         #region helpers
-
-        private static T Get<T>(Form form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-
-        private static void Call(Form form, string handler, EventArgs args = null) =>
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, args ?? EventArgs.Empty });
-
-        /// <summary>Runs the message loop until the condition holds (the handlers are async).</summary>
-        private static void Pump(Func<bool> until)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!until())
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(15), "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
 
         /// <summary>A call of the screens' API helpers, off the UI thread (their awaits resume on the form's context).</summary>
         private static T Server<T>(Func<Task<T>> call) => Task.Run(call).Result;

@@ -9,6 +9,7 @@ using entryCustomerDeposit.func;
 using entryCustomerDeposit.view;
 using Xunit;
 using static common.CommonConstants;
+using static Tests.Screens;
 
 namespace Tests
 {
@@ -25,23 +26,6 @@ namespace Tests
         public CustomerDepositTests() => TestSession.LogIn();
 
         #region helpers
-
-        private static T Get<T>(Form form, string name) =>
-            (T)typeof(FrmEntryCustomerDeposit).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-
-        private static void Call(Form form, string handler, EventArgs e = null) =>
-            typeof(FrmEntryCustomerDeposit).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, e ?? EventArgs.Empty });
-
-        private static void Pump(Func<bool> until)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!until())
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(15), "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
 
         private static string State(FrmEntryCustomerDeposit form) => form.CurrentState.ToString();
 

@@ -15,6 +15,7 @@ using GrapeCity.Win.MultiRow;
 using printViewer.view;
 using Xunit;
 using static common.CommonConstants;
+using static Tests.Screens;
 
 namespace Tests
 {
@@ -35,24 +36,6 @@ namespace Tests
         public DayClosingTests() => TestSession.LogIn();
 
         #region helpers
-
-        private static T Get<T>(Form form, string name) =>
-            (T)typeof(FrmDayClosing).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-
-        private static void Call(Form form, string handler) =>
-            typeof(FrmDayClosing).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
-
-        /// <summary>Runs the message loop until the condition holds (the handlers are async).</summary>
-        private static void Pump(Func<bool> until)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!until())
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(15), "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
 
         private static bool Loading(Form form) => Get<PictureBox>(form, "picLoading").Visible;
 

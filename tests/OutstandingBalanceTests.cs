@@ -14,6 +14,7 @@ using printViewer.view;
 using Xunit;
 using static common.CommonConstants;
 using static entryDepositSlipCashWholesaler.model.EntryDepositSlipCashWholesalerConstants;
+using static Tests.Screens;
 
 namespace Tests
 {
@@ -31,20 +32,6 @@ namespace Tests
         }
 
         #region helpers
-
-        private static T Get<T>(Form form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-
-        private static void Pump(Func<bool> until)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!until())
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(15), "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
 
         private static T Run<T>(System.Threading.Tasks.Task<T> task)
         {

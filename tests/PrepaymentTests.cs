@@ -13,6 +13,7 @@ using entryPrepayment.view;
 using Xunit;
 using static common.CommonConstants;
 using static entryPrepayment.EntryPrepaymentConstants;
+using static Tests.Screens;
 
 namespace Tests
 {
@@ -27,9 +28,6 @@ namespace Tests
         public PrepaymentTests() => TestSession.LogIn();
 
         #region helpers
-
-        private static T Get<T>(Form form, string name) =>
-            (T)typeof(FrmEntryPrepayment).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 
         private static object Call(Form form, string handler, EventArgs e = null)
         {

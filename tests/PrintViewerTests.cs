@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using printViewer.view;
@@ -15,9 +14,6 @@ namespace Tests
             "%PDF-1.4\n1 0 obj<</Type/Catalog/Pages 2 0 R>>endobj\n2 0 obj<</Type/Pages/Kids[3 0 R]/Count 1>>endobj\n" +
             "3 0 obj<</Type/Page/Parent 2 0 R/MediaBox[0 0 595 842]>>endobj\ntrailer<</Root 1 0 R>>\n%%EOF\n");
 
-        private static void Click(Form form, string handler) =>
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
-
         [Fact]
         public void OpensPdfBytesUnderTheFileNameAndSavesThem()
         {
@@ -26,11 +22,11 @@ namespace Tests
             Assert.Equal("預り証_1", viewer.Text);
 
             var path = Path.Combine(Path.GetTempPath(), "viewer_" + Guid.NewGuid().ToString("N") + ".pdf");
-            var shown = Dialogs.Answer(() => Click(viewer, "BtnSave_Click"), fileName: path);
+            var shown = Dialogs.Answer(() => Screens.Call(viewer, "BtnSave_Click"), fileName: path);
             Assert.Contains("保存しました。", shown);
             Assert.Equal(OnePagePdf(), File.ReadAllBytes(path));
 
-            Click(viewer, "BtnCancel_Click");
+            Screens.Call(viewer, "BtnCancel_Click");
             Assert.True(viewer.IsDisposed);
             File.Delete(path);
         }

@@ -12,6 +12,7 @@ using receiveRelationNoList.model;
 using receiveRelationNoList.view;
 using Xunit;
 using static common.CommonConstants;
+using static Tests.Screens;
 
 namespace Tests
 {
@@ -21,20 +22,6 @@ namespace Tests
     public class ReceiveRelationNoListTests
     {
         public ReceiveRelationNoListTests() => TestSession.LogIn();
-
-        private static T Get<T>(Form form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-
-        private static void Pump(Func<bool> until)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!until())
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(15), "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
 
         /// <summary>Awaits an API function by pumping messages (its continuations run on this thread).</summary>
         private static T Run<T>(System.Threading.Tasks.Task<T> task)

@@ -13,6 +13,7 @@ using salesPerformanceList.model;
 using salesPerformanceList.view;
 using Xunit;
 using static common.CommonConstants;
+using static Tests.Screens;
 
 namespace Tests
 {
@@ -22,20 +23,6 @@ namespace Tests
     public class SalesPerformanceTests
     {
         public SalesPerformanceTests() => TestSession.LogIn();
-
-        private static T Get<T>(Form form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-
-        private static void Pump(Func<bool> until)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!until())
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(15), "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
 
         private static Form Open(Form form)
         {

@@ -14,6 +14,7 @@ using entryDepositSlipCashWholesaler.view;
 using Xunit;
 using static common.CommonConstants;
 using static entryDepositSlipCashWholesaler.model.EntryDepositSlipCashWholesalerConstants;
+using static Tests.Screens;
 
 namespace Tests
 {
@@ -26,23 +27,6 @@ namespace Tests
         public SettlementTests() => TestSession.LogIn();
 
         #region helpers
-
-        private static T Get<T>(Form form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-
-        private static void Call(Form form, string handler, EventArgs e = null) =>
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, e ?? EventArgs.Empty });
-
-        private static void Pump(Func<bool> until)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!until())
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(15), "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
 
         private static string State(Form form) => form.GetType().GetProperty("CurrentState").GetValue(form).ToString();
 

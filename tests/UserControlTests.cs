@@ -14,6 +14,7 @@ using GrapeCity.Win.MultiRow;
 using userControl;
 using userControl.defines;
 using Xunit;
+using static Tests.Screens;
 
 namespace Tests
 {
@@ -27,24 +28,6 @@ namespace Tests
         public UserControlTests() => TestSession.LogIn();
 
         #region helpers
-
-        private static T Get<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-
-        private static void Call(Form form, string handler, EventArgs e = null) =>
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, e ?? EventArgs.Empty });
-
-        /// <summary>Runs the message loop until the condition holds (the handlers are async).</summary>
-        private static void Pump(Func<bool> until)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!until())
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(15), "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
 
         private static bool Busy(FrmEntryCustomerDeposit form) => form.CurrentState.ToString() == "Processing";
 
