@@ -79,11 +79,9 @@ namespace Tests
         public void OpensWithTheRangeOfTheCurrentSalesMonthAndTheLoginDivision()
         {
             var form = Open();
-            common.CompanyInfo comp = common.CommonFunctions.GetCompanyConfig().compInfo;
-            int year = common.CommonFunctions.ChkIntVal(comp.yearlyYear), month = common.CommonFunctions.ChkIntVal(comp.salesCurMonth);
-            int start = common.CommonFunctions.ChkIntVal(comp.yearlyMon), day = common.CommonFunctions.ChkIntVal(comp.yearlyDay), close = common.CommonFunctions.ChkIntVal(comp.salseCloseDay);
-            Assert.Equal(common.CommonFunctions.GetMonthRange(year, month, start, day, close, true), Get<userControl.KucDate>(form, "kucDateFrom").KucDateValue);
-            Assert.Equal(common.CommonFunctions.GetMonthRange(year, month, start, day, close, false), Get<userControl.KucDate>(form, "kucDateTo").KucDateValue);
+            // company_config.json: 売上当月 12、決算 2027/03/31、締日 31
+            Assert.Equal(new DateTime(2026, 12, 1), Get<userControl.KucDate>(form, "kucDateFrom").KucDateValue);
+            Assert.Equal(new DateTime(2026, 12, 31), Get<userControl.KucDate>(form, "kucDateTo").KucDateValue);
             Assert.Equal(("1", "本店"), (Get<userControl.KucDivison>(form, "kucDivison").KucCodeText, Get<userControl.KucDivison>(form, "kucDivison").KucNameText));
             OutstandingBalanceListSearchModel init = Run(OutstandingBalanceListApiFunctions.GetInitFromApi());
             Assert.Equal((APP_ERROR_LIST.SUCCESS, 1), (init.errorCode, init.divisionCode));

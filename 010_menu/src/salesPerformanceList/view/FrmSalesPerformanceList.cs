@@ -63,16 +63,17 @@ namespace salesPerformanceList.view
                 return;
             }
 
-            // 年度は今年度から4年前まで、月は期首月から売上処理月まで
-            int yearlyYear = common.CommonFunctions.ChkIntVal(compConfig.compInfo.yearlyYear);
+            // 年度は今年度から4年前まで、月は期首月(決算月の翌月)から売上処理月まで
+            int yearlyMon = common.CommonFunctions.ChkIntVal(compConfig.compInfo.yearlyMon);
+            int yearlyYear = common.CommonFunctions.ChkIntVal(compConfig.compInfo.yearlyYear) - (yearlyMon < 12 ? 1 : 0);
             years = new int[] { yearlyYear, yearlyYear - 1, yearlyYear - 2, yearlyYear - 3, yearlyYear - 4 };
             foreach (int year in years)
             {
                 kucComboBoxYear.KucCmbItems.Add(year + "年");
             }
             kucComboBoxYear.KucSelectedIndex = 0;
-            kucTxtMonthFrom.KucNumValue = common.CommonFunctions.ChkIntVal(compConfig.compInfo.yearlyMon);
-            kucTxtMonthTo.KucNumValue = common.CommonFunctions.ChkDateVal(compConfig.compInfo.salesCurMonth + "/01").Month;
+            kucTxtMonthFrom.KucNumValue = yearlyMon % 12 + 1;
+            kucTxtMonthTo.KucNumValue = common.CommonFunctions.ChkIntVal(compConfig.compInfo.salesCurMonth);
             kucComboBoxType.KucSelectedIndex = 0;
         }
 
