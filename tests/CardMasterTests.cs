@@ -120,15 +120,16 @@ namespace Tests
 
             name.KucText = "テスト電子マネー";
             Get<userControl.view.KucComboBox>(form, "kucComboBox").KucSelectedIndex = 1;
-            Get<userControl.KucTextNum>(form, "coc_ryo_ritu").KucNumValue = 2.5m;
+            // 料率は小数 2 桁まで：2 つ目の小数点と 3 桁目は入らない
+            TypeKeys(Get<userControl.KucTextNum>(form, "coc_ryo_ritu").Controls["txtKucNum"], "2..555");
             Get<userControl.view.KucComboBox>(form, "kucComboBox1").KucSelectedIndex = 1;
             shown = Dialogs.Answer(() => { Call(form, "BtnRegistar_Click"); Pump(() => form.processRunFlg); }, DialogResult.Yes);
 
             Assert.Contains("テスト電子マネーを登録します。\n\rよろしいですか？", shown);
             Assert.Contains(shown, s => s.Contains("登録しました。"));
             var card = ServerCard(free);
-            Assert.Equal(("テスト電子マネー", 1, "2.5", 2), (card.name, card.settledMethodType, card.percent, card.totalingDivCode));
-            Assert.NotEqual(-1, RowOf(form, free));
+            Assert.Equal(("テスト電子マネー", 1, "2.55", 2), (card.name, card.settledMethodType, card.percent, card.totalingDivCode));
+            Assert.Equal("2.55", Get<GcMultiRow>(form, "mrowCardList").GetValue(RowOf(form, free), "mrowrPercent"));
             Close(form);
         }
 
@@ -152,12 +153,13 @@ namespace Tests
             Assert.False(Get<userControl.KucCode>(form, "kucCode").Enabled);
 
             name.KucText = "修正後カード";
+            TypeKeys(Get<userControl.KucTextNum>(form, "coc_ryo_ritu").Controls["txtKucNum"], "3.5");
             Get<userControl.view.KucComboBox>(form, "kucComboBox1").KucSelectedIndex = 1;
             var shown = Dialogs.Answer(() => { Call(form, "BtnUpdate_Click"); Pump(() => form.processRunFlg); }, DialogResult.Yes);
 
             Assert.Contains(shown, s => s.Contains("更新しました。"));
-            Assert.Equal(("修正後カード", 2, "電子マネー"), (ServerCard(code).name, ServerCard(code).totalingDivCode, ServerCard(code).totalingDivName));
-            Assert.Equal("修正後カード", grid.GetValue(RowOf(form, code), "mrowrName"));
+            Assert.Equal(("修正後カード", 2, "電子マネー", "3.5"), (ServerCard(code).name, ServerCard(code).totalingDivCode, ServerCard(code).totalingDivName, ServerCard(code).percent));
+            Assert.Equal(("修正後カード", "3.5"), (grid.GetValue(RowOf(form, code), "mrowrName"), grid.GetValue(RowOf(form, code), "mrowrPercent")));
             Close(form);
         }
 

@@ -125,6 +125,11 @@ namespace Tests
             Assert.Equal("自動", Get<userControl.KucCustomerDepsitNo>(form, "kucCustomerDepositNo").KucCodeText);
             Fill(form, false, 0);
             Assert.Equal(string.Format("{0:#,0}円", Balance()), Get<Control>(form, "lblTotalPrice").Text);
+
+            // 金額は整数だけ：小数点は入らない
+            var price = Get<userControl.KucTextNum>(form, "kucCustomerDepositPrice");
+            TypeKeys(price.Controls["txtKucNum"], "12.5");
+            Assert.Equal(125, price.KucNumValue);
             form.Close();
         }
 

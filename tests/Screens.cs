@@ -19,6 +19,23 @@ namespace Tests
         public static void Call(Form form, string handler, object args = null) =>
             form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new[] { form, args ?? EventArgs.Empty });
 
+        /// <summary>
+        /// Types into the box as the user would: enters it, passes each key through its KeyPress, inserts
+        /// at the caret what KeyPress lets through, and leaves it.
+        /// </summary>
+        public static void TypeKeys(Control box, string keys)
+        {
+            MethodInfo on(string name) => typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic);
+            on("OnEnter").Invoke(box, new object[] { EventArgs.Empty });
+            foreach (char key in keys)
+            {
+                var e = new KeyPressEventArgs(key);
+                on("OnKeyPress").Invoke(box, new object[] { e });
+                if (!e.Handled) ((TextBox)box).SelectedText = key.ToString();
+            }
+            on("OnLeave").Invoke(box, new object[] { EventArgs.Empty });
+        }
+
         /// <summary>Runs the message loop until the condition holds (the handlers are async).</summary>
         public static void Pump(Func<bool> until)
         {

@@ -17,6 +17,7 @@ namespace userControl
         private readonly KucTextBox txtKucNum;
         private decimal kucNumValue;
         private int kucIntegerDigits = 9;
+        private int kucDecimalDigits = 0;
         private bool kucWithMinus = true;
         private int kucTxtSize = 103;
 
@@ -72,6 +73,16 @@ namespace userControl
         {
             get { return kucIntegerDigits; }
             set { kucIntegerDigits = Math.Max(1, value); }
+        }
+
+        /// <summary>
+        /// 小数部の最大桁数（0 は整数のみ）
+        /// </summary>
+        [DefaultValue(0)]
+        public int KucDecimalDigits
+        {
+            get { return kucDecimalDigits; }
+            set { kucDecimalDigits = Math.Max(0, value); }
         }
 
         /// <summary>
@@ -131,7 +142,7 @@ namespace userControl
         }
 
         /// <summary>
-        /// 数字（と許可されていれば先頭のマイナス）だけを受け付け、整数部の桁数を超えさせない
+        /// 数字（と許可されていれば先頭のマイナス、小数桁があれば小数点ひとつ）だけを受け付け、整数部・小数部の桁数を超えさせない
         /// </summary>
         private void TxtKucNum_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -149,6 +160,14 @@ namespace userControl
                 }
                 return;
             }
+            if (e.KeyChar == '.')
+            {
+                if (kucDecimalDigits == 0 || after.IndexOf('.') != after.LastIndexOf('.'))
+                {
+                    e.Handled = true;
+                }
+                return;
+            }
             if (e.KeyChar < '0' || e.KeyChar > '9')
             {
                 e.Handled = true;
@@ -156,11 +175,15 @@ namespace userControl
             }
 
             int digits = 0;
+            int decimals = 0;
+            bool afterPoint = false;
             foreach (char c in after)
             {
-                if (c >= '0' && c <= '9') digits++;
+                if (c == '.') afterPoint = true;
+                else if (c >= '0' && c <= '9' && afterPoint) decimals++;
+                else if (c >= '0' && c <= '9') digits++;
             }
-            if (digits > kucIntegerDigits)
+            if (digits > kucIntegerDigits || decimals > kucDecimalDigits)
             {
                 e.Handled = true;
             }

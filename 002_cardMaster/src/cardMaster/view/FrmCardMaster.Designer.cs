@@ -214,6 +214,7 @@ namespace cardMaster.view
             this.coc_ryo_ritu.Enabled = false;
             this.coc_ryo_ritu.Font = new System.Drawing.Font("Meiryo UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.coc_ryo_ritu.KucCaptionText = "料率";
+            this.coc_ryo_ritu.KucDecimalDigits = 2;
             this.coc_ryo_ritu.KucIntegerDigits = 3;
             this.coc_ryo_ritu.KucTxtSize = 60;
             this.coc_ryo_ritu.KucWithMinus = false;
