@@ -107,7 +107,7 @@ namespace Tests
             Assert.Equal(DateTime.Today, Get<userControl.KucDate>(form, "kucOutputDate").KucDateValue?.Date);
             Assert.Empty(EnterOrder(form, "103"));
             Assert.Equal("000103", Get<userControl.KucReceiveNo>(form, "kucReceiveNo").KucCodeText);
-            Assert.Equal("高橋 様", Get<userControl.KucTextStr>(form, "kucClientSundryItems").KucText);
+            Assert.Equal("高橋", Get<userControl.KucTextStr>(form, "kucClientSundryItems").KucText);
             Assert.Equal("高橋様邸", Get<userControl.KucTextStr>(form, "kucFieldSundryItems").KucText);
             Assert.Equal("本店", Get<userControl.KucDivison>(form, "kucDivison").KucNameText);
             Assert.Equal(110000, Get<userControl.KucTextNum>(form, "txtReceivePrice").KucNumValue);
@@ -116,7 +116,7 @@ namespace Tests
             Assert.Equal(new[] { "登録しました。" }, Issue(form, out FrmPdfViewer viewer));
             Assert.Equal("振込依頼書", viewer.strFileNameParam);
             string[] lines = PdfLines(viewer.bytesParam);
-            Assert.Contains(lines, l => l.StartsWith("高橋 様"));
+            Assert.Contains("高橋 様", lines);
             Assert.Contains("振込依頼金額 ￥110,000-", lines);
             int no = int.Parse(lines.First(l => l.StartsWith("振込依頼No ")).Substring(6));
             EntryTransferAmountModel saved = Run(EntryTransferAmount.GetTranceferAmountExistInfo(no));
