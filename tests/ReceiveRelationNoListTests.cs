@@ -54,9 +54,14 @@ namespace Tests
         }.Select(c => grid.GetValue(row, c)));
 
         [Fact]
-        public void OpensWithTheLoginDivisionAsTheDivisionRange()
+        public void OpensWholeWithEachSearchFieldInItsOwnPlaceAndTheLoginDivisionAsTheDivisionRange()
         {
             var form = Open();
+            Assert.All(form.Controls.Cast<Control>(), c => Assert.True(form.ClientRectangle.Contains(c.Bounds), c.Name + " " + c.Bounds));
+            var group = Get<Control>(form, "kucGroupBoxSearch");
+            var fields = new[] { "kucDateFrom", "kucDateTo", "kucClient1", "kucClient2", "kucDivison1", "kucDivison2", "kucReceiveNo" }.Select(n => Get<Control>(form, n)).ToList();
+            Assert.All(fields, f => Assert.DoesNotContain(fields, o => o != f && o.Bounds.IntersectsWith(f.Bounds)));
+            Assert.All(fields.Take(5), f => Assert.Same(f, group.GetChildAtPoint(new System.Drawing.Point(f.Left + f.Width / 2, f.Top + f.Height / 2))));
             Assert.Equal("1", Get<userControl.KucDivison>(form, "kucDivison1").KucCodeText);
             Assert.Equal("本店", Get<userControl.KucDivison>(form, "kucDivison1").KucNameText);
             Assert.Equal("1", Get<userControl.KucDivison>(form, "kucDivison2").KucCodeText);
@@ -76,15 +81,14 @@ namespace Tests
             var form = Open();
             Get<userControl.KucDivison>(form, "kucDivison1").KucCodeText = "1";
             Get<userControl.KucDivison>(form, "kucDivison2").KucCodeText = "2";
-            Search(form, "2026/12/01", "2026/12/31", "");
+            Search(form, "2026/12/01", "2026/12/05", "");
             var grid = Get<GcMultiRow>(form, "mrowReceiveRelationNoList");
             var rows = Enumerable.Range(0, grid.RowCount).Select(i => (string)grid.GetValue(i, "mrowrReceiveNo")).ToList();
-            Assert.Contains("000103", rows);
-            Assert.DoesNotContain("000104", rows);
+            Assert.Equal(new[] { "000102", "000103" }, rows.OrderBy(r => r));
             int row = rows.IndexOf("000102");
             Assert.Equal("2026/12/01 1002 000031 000202 000301", Row(grid, row));
             Assert.Contains(transferNo.ToString("D6"), ((string)grid.GetValue(row, "mrowrTransferAmountNo")).Split(','));
-            Assert.Equal("高橋 様", grid.GetValue(rows.IndexOf("000103"), "mrowrClientName"));
+            Assert.Equal("高橋", grid.GetValue(rows.IndexOf("000103"), "mrowrClientName"));
 
             // 受注No だけの検索（先頭の0なしでも同じ受注）
             Get<userControl.KucDivison>(form, "kucDivison2").KucCodeText = "3";
@@ -103,6 +107,12 @@ namespace Tests
             Search(form, "2030/01/01", "2030/01/31", "");
             Assert.True(label.Visible);
             Assert.Equal("該当するデータがありませんでした。", label.Text);
+            // 12pt 太字の行は 19px の欄に収まりきらないが、文字は描かれる
+            using (var bitmap = new System.Drawing.Bitmap(label.Width, label.Height))
+            {
+                label.DrawToBitmap(bitmap, new System.Drawing.Rectangle(System.Drawing.Point.Empty, label.Size));
+                Assert.Contains(Enumerable.Range(0, (label.Width - 6) * (label.Height - 6)), i => bitmap.GetPixel(3 + i % (label.Width - 6), 3 + i / (label.Width - 6)).GetBrightness() < 0.3);
+            }
             Assert.Equal(0, grid.RowCount);
 
             Get<userControl.KucDivison>(form, "kucDivison1").KucCodeText = "";

@@ -55,6 +55,21 @@ namespace GrapeCity.Win.Buttons
             int v = this.textVAlign == TextVAlign.Top ? 0 : this.textVAlign == TextVAlign.Bottom ? 2 : 1;
             this.TextAlign = (ContentAlignment)(1 << (v * 4 + h));
         }
+
+        /// <summary>
+        /// 文字は行が欄に収まりきらなくても描き、はみ出した部分は欄で切れる（Mono の Label は収まらない行を描かない）
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            int align = (int)this.TextAlign;
+            using (var format = new StringFormat())
+            using (var brush = new SolidBrush(this.Enabled ? this.ForeColor : SystemColors.GrayText))
+            {
+                format.Alignment = (align & 0x444) != 0 ? StringAlignment.Far : (align & 0x222) != 0 ? StringAlignment.Center : StringAlignment.Near;
+                format.LineAlignment = align >= 0x100 ? StringAlignment.Far : align >= 0x10 ? StringAlignment.Center : StringAlignment.Near;
+                e.Graphics.DrawString(this.Text, this.Font, brush, this.ClientRectangle, format);
+            }
+        }
     }
 
     /// <summary>チェックボックス</summary>

@@ -219,7 +219,7 @@ namespace receiveRelationNoList.view
             this.kucDateTo.KucLabelSize = new System.Drawing.Size(40, 21);
             this.kucDateTo.KucLabelVisible = true;
             this.kucDateTo.KucTabStop = false;
-            this.kucDateTo.Location = new System.Drawing.Point(183, 53);
+            this.kucDateTo.Location = new System.Drawing.Point(13, 53);
             this.kucDateTo.Margin = new System.Windows.Forms.Padding(5);
             this.kucDateTo.Name = "kucDateTo";
             this.kucDateTo.Size = new System.Drawing.Size(150, 30);
@@ -263,7 +263,7 @@ namespace receiveRelationNoList.view
             this.kucDateFrom.KucFrom = receiveRelationNoList.Properties.Resources.ResourceManager;
             this.kucDateFrom.KucLabel = "仕上納品日";
             this.kucDateFrom.KucTabStop = false;
-            this.kucDateFrom.Location = new System.Drawing.Point(183, 14);
+            this.kucDateFrom.Location = new System.Drawing.Point(13, 14);
             this.kucDateFrom.Margin = new System.Windows.Forms.Padding(5);
             this.kucDateFrom.Name = "kucDateFrom";
             this.kucDateFrom.Size = new System.Drawing.Size(150, 30);
@@ -284,7 +284,7 @@ namespace receiveRelationNoList.view
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 20F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(720, 319);
+            this.ClientSize = new System.Drawing.Size(1350, 783);
             this.Controls.Add(this.stsStatus);
             this.Controls.Add(this.btnEnd);
             this.Controls.Add(this.picLoading);
