@@ -4,6 +4,7 @@
 set -e
 . "$(dirname "$0")/common.sh"
 install_missing
+start_printer
 PROGRAM=${1:-menu}
 [ -f "$ROOT/bin/$PROGRAM.exe" ] && [ -f "$ROOT/stubs/ApiServer/bin/ApiServer.dll" ] || build_all
 install_config

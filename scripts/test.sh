@@ -3,6 +3,7 @@
 set -e
 . "$(dirname "$0")/common.sh"
 install_missing
+start_printer
 build_all
 install_config
 start_server

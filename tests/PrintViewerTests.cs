@@ -1,7 +1,12 @@
 using System;
+using System.Collections;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
+using entryCustomerDeposit.func;
 using printViewer.view;
 using Xunit;
 
@@ -29,6 +34,40 @@ namespace Tests
             Screens.Call(viewer, "BtnCancel_Click");
             Assert.True(viewer.IsDisposed);
             File.Delete(path);
+        }
+
+        [Fact]
+        public void ShowsEveryLineOfAReceiptAndPrintsThemToThePrinter()
+        {
+            TestSession.LogIn();
+            common.model.PrintModel receipt = Task.Run(() => EntryCustomerDepositApiFunctions.PrintReceipt(1)).Result;
+            var viewer = new FrmPdfViewer { bytesParam = receipt.bytes, strFileNameParam = receipt.fileName };
+            Dialogs.Answer(viewer.Show);
+
+            // 画面に描かれる行（PdfiumViewer の文書が読み取った行）
+            object document = Screens.Get<object>(viewer, "pdfDoc");
+            var page = ((IList)document.GetType().GetProperty("Pages", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(document))[0];
+            var shown = ((System.Collections.Generic.List<string>)page.GetType().GetProperty("Lines").GetValue(page)).ToArray();
+            Assert.Equal(new[] { "預り証", "No. 000001", "日付 2026/09/15", "株式会社青木建設 様", "金額 ￥100,000-", "但し、として", "上記正にお預かりいたしました。", "入金区分 現金", "部門 本店", "株式会社サンプル" }, shown);
+
+            // 印刷 → OK：既定のプリンター（PDF）に出て、画面は閉じる
+            string printed = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            Directory.CreateDirectory(printed);
+            foreach (string old in Directory.GetFiles(printed)) File.Delete(old);
+            Dialogs.Answer(() => Screens.Call(viewer, "BtnPrint_Click"));
+            Assert.True(viewer.IsDisposed);
+            string[] text = { };
+            Screens.Pump(() => (text = Directory.GetFiles(printed, "*.pdf").SelectMany(PdfToText).ToArray()).Contains(shown.Last()));
+            Assert.Equal(new[] { "1 ページ" }.Concat(shown), text);
+        }
+
+        /// <summary>The non-blank text lines of a printed PDF (none while the printer is still writing it).</summary>
+        private static string[] PdfToText(string path)
+        {
+            var pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + path + "\" -") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false });
+            string text = pdftotext.StandardOutput.ReadToEnd();
+            pdftotext.WaitForExit();
+            return text.Split('\n').Select(l => l.Trim()).Where(l => l != "").ToArray();
         }
 
         [Fact]

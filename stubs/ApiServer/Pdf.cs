@@ -6,17 +6,22 @@ namespace ApiServer
 {
     /// <summary>
     /// Writes a plain PDF: the title and then one text line per field, A4, as many pages as it takes.
+    /// A line wider than the page goes on over the next lines, indented.
     /// ASCII lines use the standard Helvetica font; lines with Japanese use a standard Japanese CID font
     /// (not embedded, UCS-2 text written as hex), which viewers substitute.
     /// </summary>
     public static class Pdf
     {
         const int LinesPerPage = 48;
+        // 10pt の行が左右 50pt の余白の間に収まる文字数（日本語フォントは半角も全角の幅なので、どの文字も 10pt と数える）
+        const int CharsPerLine = 49;
+        // 折り返した続きの行の字下げ（文字数）
+        const int Indent = 2;
 
         public static byte[] Make(string title, IEnumerable<string> lines)
         {
-            var all = (lines ?? Enumerable.Empty<string>()).ToList();
-            var pages = new List<List<string>>();
+            var all = (lines ?? Enumerable.Empty<string>()).SelectMany(Wrap).ToList();
+            var pages = new List<List<(string text, int indent)>>();
             for (int i = 0; i == 0 || i < all.Count; i += LinesPerPage)
             {
                 pages.Add(all.Skip(i).Take(LinesPerPage).ToList());
@@ -41,9 +46,9 @@ namespace ApiServer
                     text.Append(Line(title ?? "", 50, y, 16));
                     y -= 34;
                 }
-                foreach (string line in pages[n])
+                foreach (var (line, indent) in pages[n])
                 {
-                    text.Append(Line(line ?? "", 50, y, 10));
+                    text.Append(Line(line, 50 + indent * 10, y, 10));
                     y -= 15;
                 }
                 text.Append("ET\n");
@@ -68,6 +73,23 @@ namespace ApiServer
             pdf.Append("trailer\n<< /Size ").Append(objects.Count + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
             // 中身は ASCII だけなので文字数 = バイト数
             return Encoding.ASCII.GetBytes(pdf.ToString());
+        }
+
+        /// <summary>The line, and where it is wider than the page its rest on the next lines, indented: broken at the last space that fits, else at the width.</summary>
+        static IEnumerable<(string text, int indent)> Wrap(string line)
+        {
+            string rest = line ?? "";
+            int indent = 0;
+            while (rest.Length > CharsPerLine - indent)
+            {
+                int width = CharsPerLine - indent;
+                int space = rest.LastIndexOf(' ', width);
+                int cut = space > 0 ? space : width;
+                yield return (rest.Substring(0, cut), indent);
+                rest = rest.Substring(cut).TrimStart(' ');
+                indent = Indent;
+            }
+            yield return (rest, indent);
         }
 
         /// <summary>One text line at (x, y): Helvetica for ASCII, otherwise the Japanese font with UCS-2 hex.</summary>

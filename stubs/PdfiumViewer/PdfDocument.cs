@@ -153,7 +153,7 @@ namespace PdfiumViewer
             return new SizeF(Math.Abs(v[2] - v[0]), Math.Abs(v[3] - v[1]));
         }
 
-        /// <summary>内容ストリームの BT…ET ごとに、リテラル文字列を 1 行として取り出す</summary>
+        /// <summary>内容ストリームの BT…ET の中の文字列（リテラルと 16 進の UTF-16BE）を、Tm ごとに 1 行として取り出す</summary>
         private static IEnumerable<string> ReadText(string content)
         {
             Match stream = Regex.Match(content, @"stream\r?\n(.*)endstream", RegexOptions.Singleline);
@@ -187,9 +187,27 @@ namespace PdfiumViewer
             foreach (Match block in Regex.Matches(data, @"\bBT\b(.*?)\bET\b", RegexOptions.Singleline))
             {
                 var line = new StringBuilder();
-                foreach (Match literal in Regex.Matches(block.Groups[1].Value, @"\(((?:\\.|[^\\)])*)\)", RegexOptions.Singleline))
+                foreach (Match token in Regex.Matches(block.Groups[1].Value, @"\(((?:\\.|[^\\)])*)\)|<([0-9A-Fa-f\s]*)>|\bTm\b", RegexOptions.Singleline))
                 {
-                    line.Append(Regex.Replace(literal.Groups[1].Value, @"\\(.)", m => m.Groups[1].Value == "n" ? " " : m.Groups[1].Value));
+                    if (token.Groups[1].Success)
+                    {
+                        line.Append(Regex.Replace(token.Groups[1].Value, @"\\(.)", m => m.Groups[1].Value == "n" ? " " : m.Groups[1].Value));
+                    }
+                    else if (token.Groups[2].Success)
+                    {
+                        string hex = Regex.Replace(token.Groups[2].Value, @"\s", "");
+                        var utf16 = new byte[hex.Length / 2];
+                        for (int i = 0; i < utf16.Length; i++)
+                        {
+                            utf16[i] = Convert.ToByte(hex.Substring(i * 2, 2), 16);
+                        }
+                        line.Append(Encoding.BigEndianUnicode.GetString(utf16));
+                    }
+                    else if (line.Length > 0)
+                    {
+                        yield return line.ToString();
+                        line.Clear();
+                    }
                 }
                 if (line.Length > 0)
                 {
