@@ -11,7 +11,7 @@ install_missing() {
   command -v xauth >/dev/null || need="$need xauth"
   command -v xdg-open >/dev/null || need="$need xdg-utils"
   fc-list 2>/dev/null | grep -qi 'IPAGothic' || need="$need fonts-ipafont-gothic"
-  command -v cupsd >/dev/null || need="$need cups"
+  [ -x /usr/sbin/cupsd ] || need="$need cups"
   [ -e /usr/lib/cups/backend/cups-pdf ] || need="$need printer-driver-cups-pdf"
   if [ -n "$need" ]; then
     apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >/dev/null
@@ -20,9 +20,9 @@ install_missing() {
 
 # The stand-in printer: CUPS with a PDF queue, the default; cups-pdf writes each printed job to ~/PDF.
 start_printer() {
-  pgrep -x cupsd >/dev/null || cupsd
+  pgrep -x cupsd >/dev/null || /usr/sbin/cupsd
   for _ in $(seq 1 20); do lpstat -r >/dev/null 2>&1 && break; sleep 0.5; done
-  lpstat -v PDF >/dev/null 2>&1 || { lpadmin -p PDF -E -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null && lpadmin -d PDF; }
+  lpstat -v PDF >/dev/null 2>&1 || { /usr/sbin/lpadmin -p PDF -E -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null && /usr/sbin/lpadmin -d PDF; }
 }
 
 build_all() {
