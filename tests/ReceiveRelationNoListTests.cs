@@ -61,7 +61,7 @@ namespace Tests
             var group = Get<Control>(form, "kucGroupBoxSearch");
             var fields = new[] { "kucDateFrom", "kucDateTo", "kucClient1", "kucClient2", "kucDivison1", "kucDivison2", "kucReceiveNo" }.Select(n => Get<Control>(form, n)).ToList();
             Assert.All(fields, f => Assert.DoesNotContain(fields, o => o != f && o.Bounds.IntersectsWith(f.Bounds)));
-            Assert.All(fields.Take(5), f => Assert.Same(f, group.GetChildAtPoint(new System.Drawing.Point(f.Left + f.Width / 2, f.Top + f.Height / 2))));
+            Assert.All(fields, f => Assert.Same(f, group.GetChildAtPoint(new System.Drawing.Point(f.Left + f.Width / 2, f.Top + f.Height / 2))));
             Assert.Equal("1", Get<userControl.KucDivison>(form, "kucDivison1").KucCodeText);
             Assert.Equal("本店", Get<userControl.KucDivison>(form, "kucDivison1").KucNameText);
             Assert.Equal("1", Get<userControl.KucDivison>(form, "kucDivison2").KucCodeText);
@@ -80,7 +80,8 @@ namespace Tests
 
             var form = Open();
             Get<userControl.KucDivison>(form, "kucDivison1").KucCodeText = "1";
-            Get<userControl.KucDivison>(form, "kucDivison2").KucCodeText = "2";
+            TypeKeys(Get<userControl.KucDivison>(form, "kucDivison2").Controls["txtKucCode"], "2");
+            Assert.Equal("東支店", Get<userControl.KucDivison>(form, "kucDivison2").KucNameText);
             Search(form, "2026/12/01", "2026/12/05", "");
             var grid = Get<GcMultiRow>(form, "mrowReceiveRelationNoList");
             var rows = Enumerable.Range(0, grid.RowCount).Select(i => (string)grid.GetValue(i, "mrowrReceiveNo")).ToList();

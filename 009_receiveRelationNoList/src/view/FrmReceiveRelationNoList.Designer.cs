@@ -157,10 +157,10 @@ namespace receiveRelationNoList.view
             this.lblNoneMessage.BackColorStart = System.Drawing.Color.Transparent;
             this.lblNoneMessage.BorderStyle = GrapeCity.Win.Buttons.BorderStyle.Flat;
             this.lblNoneMessage.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Bold);
-            this.lblNoneMessage.Location = new System.Drawing.Point(351, 53);
+            this.lblNoneMessage.Location = new System.Drawing.Point(755, 53);
             this.lblNoneMessage.Name = "lblNoneMessage";
             this.lblNoneMessage.ShowPointedCursor = false;
-            this.lblNoneMessage.Size = new System.Drawing.Size(564, 19);
+            this.lblNoneMessage.Size = new System.Drawing.Size(391, 19);
             this.lblNoneMessage.TabIndex = 17;
             // 
             // kucReceiveNo
