@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using entryCustomerDeposit.func;
@@ -59,15 +60,22 @@ namespace Tests
             string[] text = { };
             Screens.Pump(() => (text = Directory.GetFiles(printed, "*.pdf").SelectMany(PdfToText).ToArray()).Contains(shown.Last()));
             Assert.Equal(new[] { "1 ページ" }.Concat(shown), text);
+            // 横向きの指定どおり、用紙も横長（幅 > 高さ）
+            var size = Regex.Match(Poppler("pdfinfo", "\"" + Directory.GetFiles(printed, "*.pdf")[0] + "\""), @"Page size:\s*([\d.]+) x ([\d.]+)");
+            Assert.True(double.Parse(size.Groups[1].Value) > double.Parse(size.Groups[2].Value), size.Value);
         }
 
         /// <summary>The non-blank text lines of a printed PDF (none while the printer is still writing it).</summary>
-        private static string[] PdfToText(string path)
+        private static string[] PdfToText(string path) =>
+            Poppler("pdftotext", "-layout \"" + path + "\" -").Split('\n').Select(l => l.Trim()).Where(l => l != "").ToArray();
+
+        /// <summary>Runs a poppler tool and returns what it prints.</summary>
+        private static string Poppler(string tool, string arguments)
         {
-            var pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + path + "\" -") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false });
-            string text = pdftotext.StandardOutput.ReadToEnd();
-            pdftotext.WaitForExit();
-            return text.Split('\n').Select(l => l.Trim()).Where(l => l != "").ToArray();
+            var process = Process.Start(new ProcessStartInfo(tool, arguments) { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false });
+            string text = process.StandardOutput.ReadToEnd();
+            process.WaitForExit();
+            return text;
         }
 
         [Fact]

@@ -75,6 +75,8 @@ namespace PdfiumViewer
                 bool some = settings.PrintRange == PrintRange.SomePages;
                 page = some ? Math.Max(settings.FromPage - 1, 0) : 0;
                 last = some ? Math.Min(settings.ToPage, this.PageCount) - 1 : this.PageCount - 1;
+                // 用紙の向きも呼び出し側の指定に合わせる（Mono は印刷する用紙を文書の既定ページから決める）
+                printDocument.DefaultPageSettings.Landscape = settings.DefaultPageSettings.Landscape;
             };
             printDocument.QueryPageSettings += (sender, e) =>
             {
