@@ -478,7 +478,17 @@ namespace entryCustomerDeposit.view
                     return;
                 }
                 // 帳票印刷失敗
-                CurrentState = beforeState;
+                if (beforeState == EntryCustomerDepositConstants.FormState.InputAddNew)
+                {
+                    // 登録済みのため新規入力状態には戻さず、採番された預りNoを表示する
+                    ClearForm();
+                    kucCustomerDepositNo.KucCodeText = CommonFunctions.ChkStringVal(customerDepositNo);
+                    CurrentState = EntryCustomerDepositConstants.FormState.Init;
+                }
+                else
+                {
+                    CurrentState = beforeState;
+                }
                 funcMessageClass.ViewFailedMessage(this, this.Text, response.message, response.errorCode);
                 return;
             }
