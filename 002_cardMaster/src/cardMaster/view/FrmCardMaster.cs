@@ -224,9 +224,9 @@ namespace cardMaster.view
         private void MrowCardMasterList_KeyDown(object sender, KeyEventArgs e)
         {
             logger.Info(":START");
-            // CurrentCell can be null when the list has no rows, so this would throw before the
+            // CurrentCell can be null when the list has no rows, so it is checked before the
             // index check.
-            if ((e.KeyData == Keys.Enter) && (mrowCardList.CurrentCell.RowIndex > -1))
+            if ((e.KeyData == Keys.Enter) && (mrowCardList.CurrentCell != null) && (mrowCardList.CurrentCell.RowIndex > -1))
             {
                 SetMasterInfo(eDispMode.update);
             }
@@ -753,6 +753,7 @@ namespace cardMaster.view
                 else if (models[0].errorCode == APP_ERROR_LIST.NOT_FOUND)
                 {
                     //検索結果が0件の場合
+                    mrowCardList.RowCount = 0;
                     lblNonResult.Visible = true;
                     lblNonResult.Text = models[0].message;
                     // The list stays enabled even with no rows so that the insert button in its
