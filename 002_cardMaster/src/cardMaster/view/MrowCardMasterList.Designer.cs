@@ -181,7 +181,7 @@ namespace cardMaster.view {
             this.mrowrUserOpt2.Location = new System.Drawing.Point(520, 0);
             this.mrowrUserOpt2.Name = "mrowrUserOpt2";
             this.mrowrUserOpt2.ReadOnly = true;
-            this.mrowrUserOpt2.Size = new System.Drawing.Size(50, 21);
+            this.mrowrUserOpt2.Size = new System.Drawing.Size(0, 0);
             border32.Bottom = new GrapeCity.Win.MultiRow.Line(GrapeCity.Win.MultiRow.LineStyle.Thin, System.Drawing.Color.Transparent);
             border32.Left = new GrapeCity.Win.MultiRow.Line(GrapeCity.Win.MultiRow.LineStyle.Thin, System.Drawing.Color.Transparent);
             border32.Right = new GrapeCity.Win.MultiRow.Line(GrapeCity.Win.MultiRow.LineStyle.Thin, System.Drawing.Color.Transparent);
@@ -196,7 +196,7 @@ namespace cardMaster.view {
             this.mrowrUserOpt3.Location = new System.Drawing.Point(570, 0);
             this.mrowrUserOpt3.Name = "mrowrUserOpt3";
             this.mrowrUserOpt3.ReadOnly = true;
-            this.mrowrUserOpt3.Size = new System.Drawing.Size(50, 21);
+            this.mrowrUserOpt3.Size = new System.Drawing.Size(0, 0);
             border33.Bottom = new GrapeCity.Win.MultiRow.Line(GrapeCity.Win.MultiRow.LineStyle.Thin, System.Drawing.Color.Transparent);
             border33.Left = new GrapeCity.Win.MultiRow.Line(GrapeCity.Win.MultiRow.LineStyle.Thin, System.Drawing.Color.Transparent);
             border33.Right = new GrapeCity.Win.MultiRow.Line(GrapeCity.Win.MultiRow.LineStyle.Thin, System.Drawing.Color.Transparent);
