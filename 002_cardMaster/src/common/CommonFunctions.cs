@@ -654,7 +654,7 @@ namespace common
             try
             {
                 // If the file holds the JSON literal null, retObj becomes null and the next line
-                // throws, which the catch then handles through a null retObj.
+                // throws, which the catch then handles with a new retObj.
                 retObj = Newtonsoft.Json.JsonConvert.DeserializeObject<CompanyConfigModel>(File.ReadAllText(CommonConstants.COMMON_CONFIG_PATH + @"\" + CommonConstants.COMPANY_CONFIG_FILENAME));
                 retObj.errorCode = CommonConstants.APP_ERROR_LIST.SUCCESS;
             }
@@ -662,6 +662,10 @@ namespace common
             {
                 // The catch writes into the retObj created before the try, unless deserializing
                 // already replaced it.
+                if (retObj == null)
+                {
+                    retObj = new CompanyConfigModel();
+                }
                 retObj.errorCode = CommonConstants.APP_ERROR_LIST.FILE_EXCEPTION;
                 retObj.message = "会社設定ファイルの読み込みに失敗しました。";
                 logger.Trace(ex, ex.Message);
@@ -739,14 +743,19 @@ namespace common
                 logger.Error(ex, ex.Message);
                 return;
             }
+            if (jsonData == null)
+            {
+                MessageBox.Show("データがありませんでした。", formTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             List<string> csvLines = new List<string>();
             // 登録列をCSVに反映
             string[] headers = jsonData.Columns.Cast<DataColumn>().Select(column => column.ColumnName).ToArray();
             string header = string.Join(",", headers);
             csvLines.Add(header);
-            // Values are joined without quoting, so a value containing a comma or a line break
-            // shifts the CSV columns.
-            IEnumerable<string> rows = jsonData.AsEnumerable().Select(row => string.Join(",", row.ItemArray));
+            // A value containing a comma, a quote or a line break is quoted, so the CSV columns
+            // stay in place.
+            IEnumerable<string> rows = jsonData.AsEnumerable().Select(row => string.Join(",", row.ItemArray.Select(EscapeCsvField)));
             csvLines.AddRange(rows);
 
             SaveFileDialog sfd = new SaveFileDialog();
@@ -784,6 +793,21 @@ namespace common
             jsonData.Dispose();
 
             logger.Trace("CommonFunctions#JsonStringToCSV: END");
+        }
+
+        /// <summary>
+        /// CSVの1項目を必要に応じてダブルクォートで囲む
+        /// </summary>
+        /// <param name="value">項目の値</param>
+        /// <returns>CSV用の文字列</returns>
+        private static string EscapeCsvField(object value)
+        {
+            string s = Convert.ToString(value) ?? "";
+            if (s.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0)
+            {
+                return "\"" + s.Replace("\"", "\"\"") + "\"";
+            }
+            return s;
         }
 
         public static void SaveCsv(string[] csvLines, string formTitle, string defaultFileName)
