@@ -105,7 +105,9 @@ namespace customerDepositManagement.view
         {
             logger.Info(":START");
             // KucSelectedIndex indexes years, which SetYear fills only when the year lookup
-            // succeeds. If it did not succeed, years is null here.
+            // succeeds. If it did not succeed, years is null and the search does nothing.
+            if (years == null)
+                return;
             int year = years[kucComboBox1.KucSelectedIndex];
             int month = (int)kucTxtMonth.KucNumValue;
             if (month < 1 || month > 12)
@@ -242,10 +244,14 @@ namespace customerDepositManagement.view
             // The template is rebuilt for the searched year and month before any early return, so
             // the day columns match the period even when nothing comes back.
             mrowManagementListFunctions.SetMainTemplate(year, month);
-            // A null result leaves the grid empty and SetEnable untouched. The controls stay
-            // disabled from BtnSearch_Click.
+            // A null result leaves the grid empty, re-enables the controls disabled in
+            // BtnSearch_Click and shows an error message.
             if (models == null)
+            {
+                SetEnable(true);
+                funcMessageClass.ViewFailedMessage(this, this.Text, "前受金・預り金取得処理でエラーが発生しました。", "");
                 return;
+            }
             if (models.Length == 0)
             {
                 SetEnable(true);
