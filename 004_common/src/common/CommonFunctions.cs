@@ -510,6 +510,10 @@ namespace common
             }
             catch (System.Exception e)
             {
+                if (result == null)
+                {
+                    result = new CompanyConfigModel();
+                }
                 result.errorCode = CommonConstants.APP_ERROR_LIST.FILE_EXCEPTION;
                 result.message = "会社設定ファイルの読み込みに失敗しました。";
                 logger.Trace(e, e.Message);
@@ -605,18 +609,23 @@ namespace common
                 logger.Error(ex, ex.Message);
                 return;
             }
+            if (dataTable == null)
+            {
+                MessageBox.Show("データがありませんでした。", formTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             // DataTable → CSV
             var csvLines = new List<string>();
             // 見出し名
             var headers = dataTable.Columns.Cast<DataColumn>().Select(column => column.ColumnName).ToArray();
 
-            // Values are joined with plain commas and no quoting.
-            var headerLine = String.Join(",", headers);
+            // Values are joined with commas, and values containing commas, quotes or line breaks are quoted.
+            var headerLine = String.Join(",", headers.Select(EscapeCsvValue));
             csvLines.Add(headerLine);
             // データ部
             var dataLines = dataTable.AsEnumerable()
-                              .Select(row => String.Join(",", row.ItemArray));
+                              .Select(row => String.Join(",", row.ItemArray.Select(EscapeCsvValue)));
 
             csvLines.AddRange(dataLines);
 
@@ -653,6 +662,14 @@ namespace common
             dataTable.Dispose();
 
             logger.Trace("CommonFunctions#JsonStringToCSV: END");
+        }
+
+        // CSVの1項目を必要に応じて引用符で囲む
+        private static string EscapeCsvValue(object value)
+        {
+            string s = value == null ? "" : value.ToString();
+            if (s.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0) return s;
+            return "\"" + s.Replace("\"", "\"\"") + "\"";
         }
 
         /// <summary>
