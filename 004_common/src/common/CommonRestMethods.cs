@@ -283,9 +283,8 @@ namespace common
 
         #region バイナリProgress
         /// <summary>
-        /// A SUCCESS result only means the download was queued. The file is written later, and any
-        /// cancellation or error is reported only by DownloadFileCallback. Callers must not assume
-        /// the file exists when this returns.
+        /// A SUCCESS result means the download has completed. A cancellation or error during the
+        /// transfer is returned as an UNEXPECTED result and is also reported by DownloadFileCallback.
         /// </summary>
         public static async Task<common.model.ApiResultModel> DownloadAsync(string fileName, string downloadPath)
         {
@@ -294,7 +293,7 @@ namespace common
                 WebClient webClient = new WebClient();
                 webClient.DownloadFileCompleted += new AsyncCompletedEventHandler(DownloadFileCallback);
 
-                // This await has no ConfigureAwait(false), so DownloadFileAsync starts on the
+                // This await has no ConfigureAwait(false), so DownloadFileTaskAsync starts on the
                 // caller's context. WebClient then raises DownloadFileCompleted through that
                 // context.
                 bool isInit = await WebClientInitialization(webClient);
@@ -302,10 +301,9 @@ namespace common
                 {
                     var rootUrl = CommonFunctions.GetRestURL(CommonConstants.API_URLS.PRT_0001_01);
                     var sourceUrl = rootUrl + "/" + fileName;
-                    // This call returns at once. The file at downloadPath is filled in the
-                    // background, and the result of the transfer never reaches the returned
-                    // ApiResultModel.
-                    webClient.DownloadFileAsync(new Uri(sourceUrl), downloadPath);
+                    // The transfer is awaited, so a failure or cancellation reaches the catch
+                    // block below and is returned in the ApiResultModel.
+                    await webClient.DownloadFileTaskAsync(new Uri(sourceUrl), downloadPath);
                     return new common.model.ApiResultModel("", CommonConstants.APP_ERROR_LIST.SUCCESS, "");
                 }
                 else
