@@ -1019,10 +1019,9 @@ namespace common
         }
 
         /// <summary>
-        /// Returns the SortCellName of the first header cell only if it is a ColumnHeaderCell with
-        /// a sort glyph. An unsorted ColumnHeaderCell is skipped, but the first cell of any other
-        /// type ends the scan with "". A header row that starts with a plain label cell therefore
-        /// never reports a sort.
+        /// Returns the SortCellName of the first ColumnHeaderCell with a sort glyph. Unsorted
+        /// ColumnHeaderCells and cells of any other type are skipped. Returns "" when no header
+        /// shows a glyph.
         /// </summary>
         private string GetSortedIndex(CellCollection cells)
         {
@@ -1041,13 +1040,13 @@ namespace common
                     break;
                 }
                 ret = "";
-                break;
+                continue;
             }
             return ret;
         }
 
         /// <summary>
-        /// Unlike GetSortedIndex, this skips non-ColumnHeaderCell cells and keeps scanning. It
+        /// Like GetSortedIndex, this skips non-ColumnHeaderCell cells and keeps scanning. It
         /// returns the glyph direction of the first sorted header cell, or None when no header
         /// shows a glyph.
         /// </summary>
