@@ -163,6 +163,7 @@ namespace dayClosing.view
                 {
                     kucMessageForm apMsg = new kucMessageForm(this.Text, false, ApiProcessResults[0].message, ApiProcessResults[0].errorCode);
                     apMsg.ShowDialog();
+                    btnSearch.Enabled = true;
                     return;
                 }
                 // 画面に反映させる
@@ -189,6 +190,8 @@ namespace dayClosing.view
                 // loading image is still hidden by the finally block.
                 kucMessageForm apMsg = new kucMessageForm(this.Text, false, "日時締め検索処理でエラーが発生しました。");
                 apMsg.ShowDialog();
+                logger.Error(ex, ex.Message);
+                btnSearch.Enabled = true;
             }
             finally
             {
@@ -464,6 +467,7 @@ namespace dayClosing.view
             {
                 kucMessageForm apMsg = new kucMessageForm(this.Text, false, "日時締めでエラーが発生しました。");
                 apMsg.ShowDialog();
+                EnableButtonByMode();
             }
             finally
             {
@@ -549,6 +553,7 @@ namespace dayClosing.view
             {
                 kucMessageForm apMsg = new kucMessageForm(this.Text, false, "日時締めでエラーが発生しました。");
                 apMsg.ShowDialog();
+                EnableButtonByMode();
             }
             finally
             {
@@ -606,6 +611,7 @@ namespace dayClosing.view
                     {
                         kucMessageForm apMsg = new kucMessageForm(this.Text, false, ApiProcessResults[0].message, ApiProcessResults[0].errorCode);
                         apMsg.ShowDialog();
+                        EnableButtonByMode();
                         return;
                     }
 
@@ -643,6 +649,7 @@ namespace dayClosing.view
                 {
                     kucMessageForm apMsg = new kucMessageForm(this.Text, false, "日計表印刷処理でエラーが発生しました。");
                     apMsg.ShowDialog();
+                    EnableButtonByMode();
                     logger.Error(ex, ex.Message);
                 }
                 finally
@@ -702,6 +709,7 @@ namespace dayClosing.view
                 {
                     kucMessageForm apMsg = new kucMessageForm(this.Text, false, ApiProcessResults[0].message, ApiProcessResults[0].errorCode);
                     apMsg.ShowDialog();
+                    EnableButtonByMode();
                     return;
                 }
 
@@ -736,6 +744,7 @@ namespace dayClosing.view
             {
                 kucMessageForm apMsg = new kucMessageForm(this.Text, false, "店舗日報明細印刷処理でエラーが発生しました。");
                 apMsg.ShowDialog();
+                EnableButtonByMode();
                 logger.Error(ex, ex.Message);
             }
             finally
@@ -803,6 +812,16 @@ namespace dayClosing.view
             btnClose.Enabled = aEnable;
             btnDelete.Enabled = aEnable;
             btnExcel.Enabled = aEnable;
+        }
+
+        /// <summary>
+        /// ボタンを活性化し、締め状態に応じて締処理／締解除ボタンを制御
+        /// </summary>
+        private void EnableButtonByMode()
+        {
+            EnableButton(true);
+            btnClose.Enabled = !lblMode.Visible;
+            btnDelete.Enabled = lblMode.Visible;
         }
 
 
@@ -893,6 +912,7 @@ namespace dayClosing.view
                 {
                     kucMessageForm apMsg = new kucMessageForm(this.Text, false, ApiProcessResults[0].message, ApiProcessResults[0].errorCode);
                     apMsg.ShowDialog();
+                    EnableButtonByMode();
                     return;
                 }
 
@@ -923,6 +943,7 @@ namespace dayClosing.view
                 // does not tell an Excel failure from a print failure.
                 kucMessageForm apMsg = new kucMessageForm(this.Text, false, "日計表印刷処理でエラーが発生しました。");
                 apMsg.ShowDialog();
+                EnableButtonByMode();
                 logger.Error(ex, ex.Message);
             }
             finally
