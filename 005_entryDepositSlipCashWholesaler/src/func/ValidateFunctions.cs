@@ -30,9 +30,9 @@ namespace entryDepositSlipCashWholesaler.func
         /// <returns></returns>
         public static bool ValidateDepoistDateIsNotToday(DateTime depositDate)
         {
-            // Exact equality with midnight today, so a date carrying a time of day, such as the
-            // DateTime.Now default of depositDate, counts as not today.
-            if (depositDate != DateTime.Today)
+            // Compares the date part only, so a date carrying a time of day, such as the
+            // DateTime.Now default of depositDate, still counts as today.
+            if (depositDate.Date != DateTime.Today)
             {
                 return true;
             }
