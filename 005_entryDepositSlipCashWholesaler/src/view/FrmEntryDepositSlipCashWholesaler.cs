@@ -243,9 +243,10 @@ namespace entryDepositSlipCashWholesaler.view
                     lblMemoPrefix.Enabled = false;
                     kucMemo.Enabled = false;
                     lblMemoSuffix.Enabled = false;
-                    // Processing disables the register button but not the end button. The user can
-                    // therefore close the form while a server call is still awaited.
+                    // Processing disables both the register button and the end button, so the
+                    // end button cannot close the form while a server call is still awaited.
                     btnRegister.Enabled = false;
+                    btnEnd.Enabled = false;
                     this.ActiveControl = null;
                     break;
                 case FormState.FatalError:
@@ -275,6 +276,7 @@ namespace entryDepositSlipCashWholesaler.view
                     kucMemo.Enabled = false;
                     lblMemoSuffix.Enabled = false;
                     btnRegister.Enabled = false;
+                    btnEnd.Enabled = true;
                     VisibleLoadingImage(false);
                     btnEnd.Focus();
                     break;
@@ -1035,10 +1037,9 @@ namespace entryDepositSlipCashWholesaler.view
             }
             else if (resultPrintModel.errorCode == CommonConstants.APP_ERROR_LIST.NOT_FOUNDURL)
             {
-                // A missing-endpoint error on printing returns to Input even though the payment
-                // was already saved. Pressing register again in AddNew mode calls RegisterPayment
-                // a second time.
-                CurrentState = FormState.Input;
+                // A missing-endpoint error on printing returns to Input, except in AddNew mode,
+                // where the payment was already saved and registering again would save it twice.
+                CurrentState = CurrentRegisterModeState == EntryDepositSlipCashWholesalerConstants.RegisterModeType.AddNew ? FormState.FatalError : FormState.Input;
                 funcMessageClass.ViewFailedMessage(this, this.Text, resultPrintModel.message, resultPrintModel.errorCode);
                 return;
             }
@@ -1282,8 +1283,9 @@ namespace entryDepositSlipCashWholesaler.view
         {
             // The labels are recalculated before they are read, because a Leave event may not have
             // fired for the field that still has focus when the register button is pressed.
-            CalculateAndDisplayCustomerDepositBalance();
             CalculateAndDisplayReceivePriceAndChange();
+            CalculateAndDisplayCustomerDepositBalance();
+            CalculateShortagePrice();
 
             // 入金日付＜当日
             if (CurrentRegisterModeState == EntryDepositSlipCashWholesalerConstants.RegisterModeType.AddNew)
