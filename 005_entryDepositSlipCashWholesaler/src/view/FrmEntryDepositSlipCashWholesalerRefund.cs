@@ -563,6 +563,11 @@ namespace entryDepositSlipCashWholesaler.view
                 // リクエストエラー　APIは動いてるが該当なしのもの　異常な処理が必要なものではないので画面つぶさない
                 if (printResponse.errorCode == APP_ERROR_LIST.NOT_FOUNDURL)
                 {
+                    // 登録済みのため、以降は更新として扱う
+                    if (this.CurrentRegisterModeState == RegisterModeType.AddNew)
+                    {
+                        this.CurrentRegisterModeState = RegisterModeType.Update;
+                    }
                     CurrentState = FormState.Input;
                     funcMessageClass.ViewFailedMessage(this, this.Text, printResponse.message, printResponse.errorCode);
                     return;
@@ -729,6 +734,7 @@ namespace entryDepositSlipCashWholesaler.view
                     this.kucMemo.Enabled = false;
                     this.lblMemoSuffix.Enabled = false;
                     this.btnRegister.Enabled = false;
+                    this.btnEnd.Enabled = false;
                     this.ActiveControl = null;
                     break;
                 // 致命的なエラー
@@ -746,6 +752,7 @@ namespace entryDepositSlipCashWholesaler.view
                     this.kucMemo.Enabled = false;
                     this.lblMemoSuffix.Enabled = false;
                     this.btnRegister.Enabled = false;
+                    this.btnEnd.Enabled = true;
                     VisibleLoadingImage(false);
                     this.btnEnd.Focus();
                     break;
