@@ -638,11 +638,15 @@ namespace common
                     )
                 );
                 // Deserializing empty JSON gives null, and this line then throws. The catch
-                // reports that as a file error on the original empty model.
+                // reports that as a file error on a new empty model.
                 companyConfigModel.errorCode = CommonConstants.APP_ERROR_LIST.SUCCESS;
             }
             catch (Exception ex)
             {
+                if (companyConfigModel == null)
+                {
+                    companyConfigModel = new CompanyConfigModel();
+                }
                 companyConfigModel.errorCode = CommonConstants.APP_ERROR_LIST.FILE_EXCEPTION;
                 companyConfigModel.message = "会社設定ファイルの読み込みに失敗しました。";
                 logger.Trace(ex, ex.Message);
@@ -748,6 +752,14 @@ namespace common
                 logger.Error(ex, ex.Message);
                 return;
             }
+            if (dtContent == null)
+            {
+                MessageBox.Show("データがありませんでした。"
+                , formTitle
+                , MessageBoxButtons.OK
+                , MessageBoxIcon.Error);
+                return;
+            }
 
             var csvLines = new List<string>();
 
@@ -757,7 +769,7 @@ namespace common
             csvLines.Add(headerLine);
 
             // データ行をカンマ区切りで追加
-            var dataLines = dtContent.AsEnumerable().Select(row => string.Join(",", row.ItemArray));
+            var dataLines = dtContent.AsEnumerable().Select(row => string.Join(",", row.ItemArray.Select(EscapeCsvField)));
             csvLines.AddRange(dataLines);
 
             //ダイアログを表示してユーザから出力先を指定してもらい、出力する
@@ -803,6 +815,21 @@ namespace common
             dtContent.Dispose();
 
             logger.Trace("CommonFunctions#JsonStringToCSV: END");
+        }
+
+        /// <summary>
+        /// CSVの1項目を必要に応じてダブルクォートで囲む
+        /// </summary>
+        /// <param name="value">項目の値</param>
+        /// <returns>CSV用の文字列</returns>
+        private static string EscapeCsvField(object value)
+        {
+            string s = Convert.ToString(value) ?? "";
+            if (s.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0)
+            {
+                return "\"" + s.Replace("\"", "\"\"") + "\"";
+            }
+            return s;
         }
 
         /// <summary>
