@@ -222,8 +222,8 @@ namespace common
 
 
         /// <summary>
-        /// Returns SUCCESS as soon as the download has started, not when it finishes; the outcome
-        /// of the transfer is only reported in DownloadFileCallback.
+        /// Returns SUCCESS only after the download has finished; a failed transfer returns
+        /// UNEXPECTED.
         /// </summary>
         public static async Task<ApiResultModel> DownloadAsync(string fileName, string downloadPath)
         {
@@ -239,7 +239,7 @@ namespace common
                 }
                 // The file name is appended to the URL without escaping.
                 var getURI = CommonFunctions.GetRestURL(CommonConstants.API_URLS.PRT_0001_01) + "/" + fileName;
-                webClient.DownloadFileAsync(new Uri(getURI), downloadPath);
+                await webClient.DownloadFileTaskAsync(new Uri(getURI), downloadPath);
                 return new ApiResultModel(string.Empty, CommonConstants.APP_ERROR_LIST.SUCCESS, string.Empty);
 
             }
@@ -250,8 +250,8 @@ namespace common
             }
         }
         /// <summary>
-        /// Runs when the transfer ends and only writes to the console, so callers never learn
-        /// whether the file arrived.
+        /// Runs when the transfer ends and only writes to the console; callers learn the outcome
+        /// from the result of DownloadAsync.
         /// </summary>
         private static void DownloadFileCallback(Object sender, AsyncCompletedEventArgs e)
         {
