@@ -842,6 +842,11 @@ namespace entryPrepayment.view
                                 // 受注金額チェック
                                 if (resultModel.orderPrice <= 0)
                                 {
+                                    var unlockResult = await UnlockReceive(CommonFunctions.ChkIntVal(receiveNo));
+                                    if (unlockResult.errorCode != CommonConstants.APP_ERROR_LIST.SUCCESS)
+                                    {
+                                        logger.Error(unlockResult.message);
+                                    }
                                     CurrentState = EntryPrepaymentConstants.FormState.InputWaiting;
                                     MessageBox.Show("受注金額が0円以下の伝票に前受金を入力することはできません。", Text);
                                     return;
@@ -888,11 +893,16 @@ namespace entryPrepayment.view
                                 }
                             }
                             // A prepaid order returns to InputWaiting. The receive lock fetched
-                            // above is released only on cancel or close.
+                            // above is released here before returning.
                             if (resultModel.prepaid)
                             {
                                 // 前受金受入済み
                                 MessageBox.Show("前受金受領済みです。", Text);
+                                var unlockResult = await UnlockReceive(CommonFunctions.ChkIntVal(receiveNo));
+                                if (unlockResult.errorCode != CommonConstants.APP_ERROR_LIST.SUCCESS)
+                                {
+                                    logger.Error(unlockResult.message);
+                                }
                                 CurrentState = EntryPrepaymentConstants.FormState.InputWaiting;
                                 break;
                             }
@@ -1691,6 +1701,14 @@ namespace entryPrepayment.view
                 {
                     CurrentState = EntryPrepaymentConstants.FormState.FatalError;
                     funcMessageClass.ViewFailedMessage(this, Text, printResult.message, printResult.errorCode);
+                }
+                else if (CurrentRegisterModeState == EntryPrepaymentConstants.RegisterModeType.AddNew)
+                {
+                    // 登録済みのため入力状態には戻さない（再度の発行で二重に登録されるため）
+                    CurrentState = EntryPrepaymentConstants.FormState.FatalError;
+                    funcMessageClass.ViewFailedMessage(this, Text, printResult.message, printResult.errorCode);
+                    btnEnd.Text = "取消(&Q)";
+                    btnEnd.Tag = EntryPrepaymentConstants.BtnEndState.Cancel;
                 }
                 else
                 {
