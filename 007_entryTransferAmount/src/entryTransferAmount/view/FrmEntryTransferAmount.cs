@@ -368,6 +368,7 @@ namespace entryTransferAmount.view
             {
                 Kuc.view.kucMessageForm frm = new Kuc.view.kucMessageForm(this.Text, false, entryTransferAmountModel[0].message, entryTransferAmountModel[0].errorCode);
                 frm.ShowDialog();
+                btnPrint.Enabled = true;
             }
         }
 
