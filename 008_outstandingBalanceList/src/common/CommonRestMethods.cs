@@ -360,8 +360,7 @@ namespace common
         {
             try
             {
-                // The WebClient is never disposed here, because DownloadFileAsync is still running
-                // after this method returns.
+                // The WebClient is never disposed here.
                 WebClient client = new WebClient();
                 client.DownloadFileCompleted += new AsyncCompletedEventHandler(DownloadFileCallback);
                 // WebClientInitialization has no ConfigureAwait(false), so when this is called
@@ -372,7 +371,7 @@ namespace common
                     string restURL = CommonFunctions.GetRestURL(CommonConstants.API_URLS.PRT_0001_01) + "/" + fileName;
 
                     // GETでダウンロード
-                    client.DownloadFileAsync(new System.Uri(restURL), downloadPath);
+                    await client.DownloadFileTaskAsync(new System.Uri(restURL), downloadPath);
 
                     return new ApiResultModel("", CommonConstants.APP_ERROR_LIST.SUCCESS, "");
                 }
