@@ -79,9 +79,13 @@ namespace outstandingBalanceList.func
             var result = await common.CommonRestMethods.PostAsync(url, json_data);
             if (result.errorCode == common.CommonConstants.APP_ERROR_LIST.SUCCESS)
             {
-                // On success the array is returned as deserialized; an empty array here would make
-                // outputModels[0] throw in the caller.
-                return Newtonsoft.Json.JsonConvert.DeserializeObject<OutstandingBalanceListModel[]>(result.result);
+                // On success the array is returned as deserialized; an empty or null array becomes
+                // a one-element list carrying NOT_FOUND.
+                OutstandingBalanceListModel[] list = Newtonsoft.Json.JsonConvert.DeserializeObject<OutstandingBalanceListModel[]>(result.result);
+                if (list != null && list.Length > 0) return list;
+                errorModel.errorCode = common.CommonConstants.APP_ERROR_LIST.NOT_FOUND;
+                errorList.SetValue(errorModel, 0);
+                return errorList;
             }
             else
             {
