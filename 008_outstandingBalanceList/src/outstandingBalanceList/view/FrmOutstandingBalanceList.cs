@@ -280,9 +280,9 @@ namespace outstandingBalanceList.view
             {
                 // システムエラーの場合、画面にアラートエラーを表示
                 kucMessageForm msg = new kucMessageForm(this.Text, false, "データ取得でエラーが発生しました。", "");
-                // After an exception the print button stays disabled, because only the branches in
-                // try re-enable it.
+                // After an exception the print button is re-enabled so printing can be tried again.
                 msg.ShowDialog();
+                this.btnPrint.Enabled = true;
             }
             finally
             {
