@@ -75,7 +75,13 @@ namespace Tests
             Amount(form, "kucCashPrice", 20000);
             Amount(form, "kucCardPrice", 7500);
             Get<userControl.KucCard>(form, "kucCard").KucCodeText = "1";
-            Assert.Contains(Issue(form), text => text.StartsWith("登録しました。"));
+            var shown = Dialogs.Answer(() =>
+            {
+                Call(form, "BtnRegister_Click");
+                Assert.False(Get<Button>(form, "btnEnd").Enabled);   // 終了 cannot close the form while the save is awaited
+                Pump(() => !Busy(form));
+            }, DialogResult.Yes);
+            Assert.Contains(shown, text => text.StartsWith("登録しました。"));
             Assert.True(form.IsDisposed);
             AssertPdf(Run(() => EntryDepositSlipCashWholesalerApiFunctions.PrintReceipt("000201")));
 
@@ -182,6 +188,7 @@ namespace Tests
             var form = Open(false, "000204");
             Amount(form, "kucCashPrice", 1000);
             Assert.Equal(new[] { "受領金額が足りていません。入金額を入力しなおしてください。" }, Issue(form));
+            Assert.Equal("-7,800", Label(form, "lblShortagePrice"));   // recalculated on 発行, though no Leave ran
             Amount(form, "kucCashPrice", 0);
             Amount(form, "kucCardPrice", 8800);
             Assert.Equal(new[] { "決済ブランドを入力してください。" }, Issue(form));
