@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// ログインとメニュー (issue 4): sign-in through AuthClient as the login form calls it, and the
+    /// ログインとメニュー: sign-in through AuthClient as the login form calls it, and the
     /// three common calls, against the stand-in server. Each test ends signed in as the seeded user
     /// the other tests use.
     /// </summary>

@@ -16,7 +16,7 @@ using static Tests.Screens;
 namespace Tests
 {
     /// <summary>
-    /// カードマスタ (issue 7): each job through FrmCardMaster and its models against the stand-in, then the rules.
+    /// カードマスタ: each job through FrmCardMaster and its models against the stand-in, then the rules.
     /// </summary>
     public class CardMasterTests
     {

@@ -17,7 +17,7 @@ using static Tests.Screens;
 namespace Tests
 {
     /// <summary>
-    /// 前受・預り金管理 (issue 8): each job through FrmCustomerDepositManagement / FrmDetailView against the
+    /// 前受・預り金管理: each job through FrmCustomerDepositManagement / FrmDetailView against the
     /// stand-in, the figures checked against the movements seeded for October 2026 (before the monthly close,
     /// so no screen can change them) and against a deposit registered through the 001 calls.
     /// </summary>

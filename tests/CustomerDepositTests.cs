@@ -14,7 +14,7 @@ using static Tests.Screens;
 namespace Tests
 {
     /// <summary>
-    /// 預り金入力 (issue 6): each job through FrmEntryCustomerDeposit and EntryCustomerDepositApiFunctions
+    /// 預り金入力: each job through FrmEntryCustomerDeposit and EntryCustomerDepositApiFunctions
     /// against the stand-in, then the rules. The jobs book on 江藤設備 (1004) in 本店, the login division;
     /// seeded: No.7 dated before 西支店's daily close, No.1 before the monthly close, No.8 a change kept as deposit.
     /// </summary>

@@ -20,7 +20,7 @@ using static Tests.Screens;
 namespace Tests
 {
     /// <summary>
-    /// 日次締め (issue 9): each job through FrmDayClosing and DayClosingApiFunctions against the stand-in,
+    /// 日次締め: each job through FrmDayClosing and DayClosingApiFunctions against the stand-in,
     /// the totals checked against the slips seeded for 本店 on 2026/12/01.
     /// </summary>
     public class DayClosingTests

@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The MultiRow grid stand-in (issue 3), driven through the project's MultirowFunctions2 over
+    /// The MultiRow grid stand-in, driven through the project's MultirowFunctions2 over
     /// the card master list template.
     /// </summary>
     public class GridTests

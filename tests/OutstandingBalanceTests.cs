@@ -19,7 +19,7 @@ using static Tests.Screens;
 namespace Tests
 {
     /// <summary>
-    /// 未回収一覧表 (issue 13): each job through FrmOutstandingBalanceList and OutstandingBalanceListApiFunctions against the stand-in,
+    /// 未回収一覧表: each job through FrmOutstandingBalanceList and OutstandingBalanceListApiFunctions against the stand-in,
     /// on the sales seeded for 東支店 in November 2026 (000211, 000212), one of them settled through the 精算画面 calls.
     /// </summary>
     public class OutstandingBalanceTests : IDisposable

@@ -18,7 +18,7 @@ using static Tests.Screens;
 namespace Tests
 {
     /// <summary>
-    /// 前受金入力 (issue 11): each job through FrmEntryPrepayment as its program starts it, with
+    /// 前受金入力: each job through FrmEntryPrepayment as its program starts it, with
     /// EntryPrepaymentApiFunctions and EntryPrepaymentCalculateFunctions against the stand-in; then the
     /// screen's checks. Orders: 000101 (550,000, 青木建設 本店), 000104 (1,210,000, 江藤設備 西支店),
     /// 000103 (110,000, 諸口), 000106 (0 円); prepayment 2 is in a month already closed.

@@ -17,7 +17,7 @@ using static Tests.Screens;
 namespace Tests
 {
     /// <summary>
-    /// 受注関連No一覧 (issue 14): each job through FrmReceiveRelationNoList and ReceiveRelationNoListApiFunctions against the stand-in.
+    /// 受注関連No一覧: each job through FrmReceiveRelationNoList and ReceiveRelationNoListApiFunctions against the stand-in.
     /// </summary>
     public class ReceiveRelationNoListTests
     {

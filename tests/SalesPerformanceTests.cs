@@ -18,7 +18,7 @@ using static Tests.Screens;
 namespace Tests
 {
     /// <summary>
-    /// 得意先現場別台帳確認-詳細 and 売上実績一覧 (issue 15): each job through the forms and SalesPeformanceListApiFunctions against the stand-in.
+    /// 得意先現場別台帳確認-詳細 and 売上実績一覧: each job through the forms and SalesPeformanceListApiFunctions against the stand-in.
     /// </summary>
     public class SalesPerformanceTests
     {

@@ -19,7 +19,7 @@ using static Tests.Screens;
 namespace Tests
 {
     /// <summary>
-    /// 精算画面 (issue 10): each job through the two settlement forms, as TestForm opens them, and
+    /// 精算画面: each job through the two settlement forms, as TestForm opens them, and
     /// their API functions against the stand-in; then the screens' rules. Each job settles its own seeded sale.
     /// </summary>
     public class SettlementTests

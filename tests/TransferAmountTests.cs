@@ -17,7 +17,7 @@ using static Tests.Screens;
 namespace Tests
 {
     /// <summary>
-    /// 振込依頼金額入力 (issue 12): each job through FrmEntryTransferAmount and EntryTransferAmount against the stand-in; then the screen's checks.
+    /// 振込依頼金額入力: each job through FrmEntryTransferAmount and EntryTransferAmount against the stand-in; then the screen's checks.
     /// </summary>
     public class TransferAmountTests : IDisposable
     {

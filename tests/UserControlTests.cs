@@ -19,7 +19,7 @@ using static Tests.Screens;
 namespace Tests
 {
     /// <summary>
-    /// The user controls (issue 5) as the screens use them: code look-ups on 預り金入力 against the
+    /// The user controls as the screens use them: code look-ups on 預り金入力 against the
     /// stand-in's seed (1001 株式会社青木建設; 入金区分 1 現金, 2 振込, 3 小切手), the empty date on
     /// 日次締め, the 入金区分一覧 picker, and the suite's message form through MessageFunctions.
     /// </summary>
