@@ -86,6 +86,9 @@ namespace Tests
             Assert.True(label.Visible);
             Assert.Equal("該当するデータがありませんでした。", label.Text);
             Assert.True(grid.Enabled);
+            // 最後のカードを削除した後の再取得：行のない一覧では位置を設定しない
+            typeof(FrmCardMaster).GetMethod("SetUpdateSelectedRow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { "" });
+            Assert.Same(grid, form.ActiveControl);
             ClickNew(form);
             Assert.Equal(PROCESS_MODE_INSERT, Get<GrapeCity.Win.Buttons.GcLabel>(form, "lblMode").Text);
             Assert.True(Get<userControl.KucCode>(form, "kucCode").Enabled);

@@ -934,9 +934,12 @@ namespace cardMaster.view
             }
 
             // The first displayed position is set before the current position so that the matched
-            // row ends up scrolled into view.
-            mrowCardList.FirstDisplayedCellPosition = newPos;
-            mrowCardList.CurrentCellPosition = newPos;
+            // row ends up scrolled into view. An empty list has no position to set.
+            if (mrowCardList.RowCount > 0)
+            {
+                mrowCardList.FirstDisplayedCellPosition = newPos;
+                mrowCardList.CurrentCellPosition = newPos;
+            }
             this.ActiveControl = mrowCardList;
         }
 
