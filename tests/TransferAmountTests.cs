@@ -134,6 +134,10 @@ namespace Tests
             Assert.Equal("000104", Get<userControl.KucReceiveNo>(form, "kucReceiveNo").KucCodeText);
             Assert.Equal("江藤設備", Get<userControl.KucClient>(form, "kucClient").KucNameText);
             Assert.Equal(1000000, Get<userControl.KucTextNum>(form, "txtTransferAmount").KucNumValue);
+            // 入力中の表示は桁区切りも末尾の 0 もなし（サーバーの値は 1000000.0）
+            var amountBox = Get<userControl.KucTextNum>(form, "txtTransferAmount").Controls["txtKucNum"];
+            typeof(Control).GetMethod("OnEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(amountBox, new object[] { EventArgs.Empty });
+            Assert.Equal("1000000", amountBox.Text);
             Assert.True(Get<GrapeCity.Win.Buttons.GcButton>(form, "btnDelete").Visible);
 
             Amount(form, 605000);

@@ -192,7 +192,7 @@ namespace userControl
         private void TxtKucNum_Enter(object sender, EventArgs e)
         {
             // 入力中は桁区切りなし
-            txtKucNum.Text = kucNumValue == 0 ? "" : kucNumValue.ToString(CultureInfo.InvariantCulture);
+            txtKucNum.Text = kucNumValue == 0 ? "" : kucNumValue.ToString("0.############", CultureInfo.InvariantCulture);
             txtKucNum.SelectAll();
         }
 
@@ -217,7 +217,7 @@ namespace userControl
             }
             else if (txtKucNum.Focused)
             {
-                txtKucNum.Text = kucNumValue.ToString(CultureInfo.InvariantCulture);
+                txtKucNum.Text = kucNumValue.ToString("0.############", CultureInfo.InvariantCulture);
             }
             else
             {
